@@ -1,0 +1,26 @@
+using System.Collections.Generic;
+
+namespace Common.DownLoadManager
+{
+    public class UpdateManager
+    {
+        /// <summary>
+        /// 检查时候有更新
+        /// </summary>
+        /// <returns></returns>
+        public static bool CheckExsitUpdate()
+        {
+            string errInfo = "";
+            AutoUpdate.AppUpdater updater = new AutoUpdate.AppUpdater();
+            List<AutoUpdate.UpdateFile> filesList;
+            if (updater.CheckForUpdate(ref errInfo, out  filesList))
+            {
+                if (filesList != null && filesList.Count > 0)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+    }
+}

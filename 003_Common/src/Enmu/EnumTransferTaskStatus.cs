@@ -1,0 +1,29 @@
+namespace Common.Enmu
+{
+    /// <summary>
+    /// Unnumbered, so the order defines the values, with waiting at 0.
+    /// </summary>
+    public enum EnumTransferTaskStatus
+    {
+        /// <summary>
+        /// 等待中
+        /// </summary>
+        waiting,
+        /// <summary>
+        /// 正在进行
+        /// </summary>
+        running,
+        /// <summary>
+        /// 暂停
+        /// </summary>
+        paused,
+        /// <summary>
+        /// 完成
+        /// </summary>
+        completed,
+        /// <summary>
+        /// 错误
+        /// </summary>
+        error
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace Common.Enum
+{
+    /// <summary>
+    /// Values are unnumbered, so the order gives their integer values. Reordering them changes any
+    /// stored or compared number.
+    /// </summary>
+    public enum ConnectState
+    {
+        disconnect, usbdebug, connecting, connected, installdriver, uploaddevice
+    }
+}
