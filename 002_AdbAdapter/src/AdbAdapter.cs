@@ -136,6 +136,11 @@ namespace AdbAdapter
 		SPOST_MAX = 3 // limit for validation
 	}
 
+	public enum OemCopyStyle : int
+	{
+		SP_NON = 0 // no copy-style flags
+	}
+
 	/// <summary>
 	/// Bits combine, e.g. DIGCF_PRESENT | DIGCF_ALLCLASSES = 0x6.
 	/// </summary>

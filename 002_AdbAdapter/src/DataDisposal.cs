@@ -17,6 +17,10 @@ namespace AdbAdapter
         private int TIMEOUT;
 
 
+        private AdbHelper() : this("default")
+        {
+        }
+
         private AdbHelper(string tmpName)
         {
         this.send_server = "start-server";
@@ -546,12 +550,12 @@ namespace AdbAdapter
                             {
                                 str = process.StandardOutput.ReadToEnd();
                             }
-                            process.Close();
-                            return str;
+                            break;
                         }
                         // Each line gets "\r\n" appended, so non-empty output is never the empty
                         // string. KillApp relies on that emptiness to detect success.
                         str = str + process.StandardOutput.ReadLine() + "\r\n";
+                        num++;
                     }
                     while (num <= 100);
                     if (string.IsNullOrEmpty(str))

@@ -23,12 +23,11 @@ namespace AdbAdapter {
             this.version = version;
             int offset = 0;
 
-            // This header holds only bpp, size, width and height, so the channel layout is fixed
-            // to RGB565.
+            // This header holds only size, width and height, so the depth is 16 and the channel
+            // layout is fixed to RGB565.
             if (version == 16) {
                 // 16 bit image data
-                bpp = ScreenSyncUtility.GetBigInt(buf, offset);
-                offset += 4;
+                bpp = 16;
                 size = ScreenSyncUtility.GetBigInt(buf, offset);
                 offset += 4;
                 width = ScreenSyncUtility.GetBigInt(buf, offset);

@@ -1591,7 +1591,7 @@ namespace Com.prinenor.BririLin
             try
             {
                 SetLinkClickText("正在检查...");
-                if (DownLoadManager.UpdateManager.CheckExsitUpdate())
+                if (Common.DownLoadManager.UpdateManager.CheckExsitUpdate())
                 {
                     SetLinkClickText("有更新版本");
                     if (m_UpdateMessageBox == null || m_UpdateMessageBox.IsDisposed)

@@ -8,7 +8,7 @@ namespace Com.prinenor.BririLin
     using Common.Log.Logger;
     using Communication;
     using Entity;
-    using Entity.ErrorNoteStruct;
+    using static Entity.ErrorNoteStruct;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

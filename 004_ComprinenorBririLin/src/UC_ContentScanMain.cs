@@ -431,13 +431,13 @@ namespace Com.prinenor.BririLin
                                     CacheScanAppMgr.ExistenceAppInstall();
                                     CacheScanAppMgr.DeleteAppInstallInfo();
                                     CacheScanAppInfo tagAppItem = CacheScanAppMgr.GetApp(AppId);
-                                    string filePath = string.Format(@"{0}\{1}", Config.GetObj.AppLib, string.Format("Scan_{0}_{1}.apk", AppId, appName));
+                                    string filePath = string.Format(@"{0}\{1}", Config.GetObj.AppLib, Utilitier.Replace(string.Format("Scan_{0}_{1}.apk", AppId, appName)));
                                     if (tagAppItem == null || !File.Exists(filePath))
                                     {
                                         string fileName = string.Format("Scan_{0}_{1}.apk", AppId, appName);
                                         fileName = Utilitier.Replace(fileName);
                                         HttpDownLoad httpLoad = new HttpDownLoad(detail.downloadUrl, Config.GetObj.AppLib, fileName);
-                                        httpLoad.SetClose(CloseHttp);
+                                        httpLoad.SetClose(ref CloseHttp);
                                         httpLoad.DownloadFile();
                                         bUpdate = true;
                                     }
@@ -545,7 +545,7 @@ namespace Com.prinenor.BririLin
                                             fileName = Utilitier.Replace(fileName);
                                             TempTime = System.Environment.TickCount;
                                             HttpDownLoad httpLoad = new HttpDownLoad(detail.downloadUrl, Config.GetObj.AppLib, fileName);
-                                            httpLoad.SetClose(CloseHttp);
+                                            httpLoad.SetClose(ref CloseHttp);
                                             httpLoad.DownloadFile();
                                             int curTime = (Environment.TickCount - TempTime) / 1000;
                                             string strCallUrl = string.Format("{0}?SectionId={1}&AppId={2}&packageName={3}&appName={4}&versionName={5}&versionCode={6}&userId={7}",
@@ -583,7 +583,7 @@ namespace Com.prinenor.BririLin
                                                     return;
                                                 }
                                             }
-                                            string localFile = string.Format(@"{0}\{1}", Config.GetObj.AppLib, string.Format("Scan_{0}_{1}.apk", AppId, AppName));
+                                            string localFile = string.Format(@"{0}\{1}", Config.GetObj.AppLib, Utilitier.Replace(string.Format("Scan_{0}_{1}.apk", AppId, AppName)));
 
                                             if (!File.Exists(localFile))
                                             {

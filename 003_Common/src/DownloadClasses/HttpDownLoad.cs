@@ -38,7 +38,7 @@ namespace Common.DownloadClasses
             this.SavePath = savePath;
             this.FileName = fileName;
         }
-        public void SetClose(CloseHttpRequest tmpClose)
+        public void SetClose(ref CloseHttpRequest tmpClose)
         {
             tmpClose -= new CloseHttpRequest(CancelHttp);
             tmpClose += new CloseHttpRequest(CancelHttp);

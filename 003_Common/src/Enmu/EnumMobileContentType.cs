@@ -10,6 +10,7 @@ namespace Common.Enmu
         video,
         book,
         photo,
-        others
+        others,
+        Music = music, Video = video, Eook = book, Picture = photo, OtherType = others
     }
 }

@@ -24,6 +24,11 @@ namespace Common.Enmu
         /// <summary>
         /// 错误
         /// </summary>
-        error
+        error,
+        IsWait = waiting,
+        Running = running, Transfing = running, IsGoning = running, 显示中 = running,
+        Pause = paused, Paused = paused, 暂停 = paused,
+        Completed = completed, Complete = completed, Successed = completed, Succeed = completed, 任务完成 = completed,
+        Error = error, Failed = error, Failure = error, IsFailed = error, 任务失败 = error
     }
 }

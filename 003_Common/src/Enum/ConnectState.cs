@@ -8,6 +8,8 @@ namespace Common.Enum
     /// </summary>
     public enum ConnectState
     {
-        disconnect, usbdebug, connecting, connected, installdriver, uploaddevice
+        disconnect, usbdebug, connecting, connected, installdriver, uploaddevice,
+        NONE = disconnect, USBDEBUGING = usbdebug, CONNECTING = connecting, HASCONNECTED = connected,
+        INSTALLDRIVER = installdriver, UPLOADUNKNOWNDEVICE = uploaddevice
     }
 }

@@ -66,7 +66,10 @@ namespace Common.Enum
         /// <summary>
         /// 音乐
         /// </summary>
-        music
+        music,
+        // 菜单按钮与内容面板使用的名称
+        WelcomeMenu = welcome, AppMenu = app, VideoMenu = video, BookMenu = book, PhotoMenu = photo, ContactMenu = contact, MusicMenu = music,
+        NONE = welcome, App = app, Video = video, Book = book, Photo = photo, Contact = contact, Music = music
     }
 
     /// <summary>
@@ -114,6 +117,9 @@ namespace Common.Enum
         /// <summary>
         /// 超时（超时）
         /// </summary>
-        Timeout = 10009
+        Timeout = 10009,
+        PINGMIG_10000 = Unknown,
+        PINGMIG_10008 = DeviceNotFound,
+        PINGMIG_10009 = Timeout
     }
 }

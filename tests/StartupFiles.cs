@@ -1,0 +1,32 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+namespace BririLin.Tests
+{
+    /// <summary>
+    /// The program reads its settings from Application.StartupPath\Config. Under dotnet test that is the test host's
+    /// folder, not the output folder, so the shipped settings are copied there before a test reads them.
+    /// </summary>
+    public static class StartupFiles
+    {
+        static StartupFiles()
+        {
+            string from = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config");
+            string to = Path.Combine(Application.StartupPath, "Config");
+            if (!string.Equals(Path.GetFullPath(from), Path.GetFullPath(to)))
+            {
+                Directory.CreateDirectory(to);
+                foreach (string file in Directory.GetFiles(from))
+                {
+                    File.Copy(file, Path.Combine(to, Path.GetFileName(file)), true);
+                }
+            }
+        }
+
+        public static string Config(string name)
+        {
+            return Path.Combine(Application.StartupPath, "Config", name);
+        }
+    }
+}
