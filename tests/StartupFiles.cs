@@ -6,12 +6,21 @@ namespace BririLin.Tests
 {
     /// <summary>
     /// The program reads its settings from Application.StartupPath\Config. Under dotnet test that is the test host's
-    /// folder, not the output folder, so the shipped settings are copied there before a test reads them.
+    /// folder, not the output folder, so the shipped settings are copied there before a test reads them. The test
+    /// domain's base directory also lacks the trailing separator the program's paths (BaseDirectory + "adb-410.exe")
+    /// expect, so it is given one.
     /// </summary>
     public static class StartupFiles
     {
         static StartupFiles()
         {
+            string baseDir = AppDomain.CurrentDomain.BaseDirectory;
+            if (!baseDir.EndsWith(Path.DirectorySeparatorChar.ToString()))
+            {
+                object setup = typeof(AppDomain).GetProperty("SetupInformationNoCopy", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .GetValue(AppDomain.CurrentDomain);
+                ((AppDomainSetup)setup).ApplicationBase = baseDir + Path.DirectorySeparatorChar;
+            }
             string from = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config");
             string to = Path.Combine(Application.StartupPath, "Config");
             if (!string.Equals(Path.GetFullPath(from), Path.GetFullPath(to)))
@@ -22,6 +31,10 @@ namespace BririLin.Tests
                     File.Copy(file, Path.Combine(to, Path.GetFileName(file)), true);
                 }
             }
+        }
+
+        public static void Ensure()
+        {
         }
 
         public static string Config(string name)

@@ -1,0 +1,155 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using AdbAdapter;
+using Xunit;
+
+namespace BririLin.Tests
+{
+    /// <summary>Starts the phone stand-in's adb server on a fresh phone folder, and stops it at the end.</summary>
+    public class PhoneStandIn : IDisposable
+    {
+        public readonly string Folder = Path.Combine(Path.GetTempPath(), "phone-" + Path.GetRandomFileName());
+        public const string Serial = "STUB0123456789";
+
+        public PhoneStandIn()
+        {
+            StartupFiles.Ensure();
+            Environment.SetEnvironmentVariable("ADB_STUB_PHONE", Folder);
+            AdbHelper.GetInstance().Close();
+            Thread.Sleep(500);
+            AdbHelper.GetInstance().AdbServerStart();
+        }
+
+        public void Dispose()
+        {
+            AdbHelper.GetInstance().Close();
+            Directory.Delete(Folder, true);
+        }
+    }
+
+    class Monitor : ISyncProgressMonitor
+    {
+        public void start(long totalWork) { }
+        public void stop() { }
+        public bool isCanceled() { return false; }
+        public void startSubTask(string name) { }
+        public void advance(long work) { }
+        public void Paused() { }
+    }
+
+    [CollectionDefinition("phone")]
+    public class PhoneCollection : ICollectionFixture<PhoneStandIn> { }
+
+    [Collection("phone")]
+    public class AdbTests
+    {
+        readonly PhoneStandIn phone;
+        readonly AdbHelper adb = AdbHelper.GetInstance();
+
+        public AdbTests(PhoneStandIn phone)
+        {
+            this.phone = phone;
+        }
+
+        [Fact]
+        public void GetDevices_ListsSerialAndState()
+        {
+            Assert.Equal(new[] { PhoneStandIn.Serial + "|device" }, adb.GetDevices());
+        }
+
+        [Fact]
+        public void AppIsExist_FindsInstalledPackageOnly()
+        {
+            Assert.True(adb.AppIsExist(PhoneStandIn.Serial, "com.android.settings"));
+            Assert.False(adb.AppIsExist(PhoneStandIn.Serial, "com.example.none"));
+        }
+
+        [Fact]
+        public void InstallThenUninstall()
+        {
+            string apk = Path.Combine(phone.Folder, "test.apk");
+            File.WriteAllText(apk, "package=com.example.test\nversionName=1.0\n");
+            Assert.True(adb.InstallDemon(PhoneStandIn.Serial, apk));
+            Assert.True(adb.AppIsExist(PhoneStandIn.Serial, "com.example.test"));
+            Assert.False(adb.InstallDemon(PhoneStandIn.Serial, apk));
+            Assert.Contains("INSTALL_FAILED_ALREADY_EXISTS", adb.GetErrorDesc(adb.GetLastErrorCode()));
+            Assert.True(adb.Uninstall(PhoneStandIn.Serial, "com.example.test"));
+            Assert.False(adb.AppIsExist(PhoneStandIn.Serial, "com.example.test"));
+        }
+
+        [Fact]
+        public void OpenPipe_FailsForUnknownDevice()
+        {
+            Assert.True(adb.OpenPipe(PhoneStandIn.Serial, "tcp:10399", "tcp:5021"));
+            Assert.False(adb.OpenPipe("NOSUCHPHONE", "tcp:10399", "tcp:5021"));
+        }
+
+        [Fact]
+        public void PushThenPull_GivesSameBytes()
+        {
+            byte[] data = Enumerable.Range(0, 200000).Select(i => (byte)(i % 251)).ToArray();
+            string local = Path.Combine(phone.Folder, "song.mp3");
+            File.WriteAllBytes(local, data);
+            var sync = new SyncService(PhoneStandIn.Serial);
+            Assert.True(sync.openSync());
+            Assert.True(sync.doPushFile(local, "/mnt/sdcard/Music/song.mp3", new Monitor()));
+            sync.close();
+
+            string back = Path.Combine(phone.Folder, "back.mp3");
+            sync = new SyncService(PhoneStandIn.Serial);
+            Assert.True(sync.openSync());
+            Assert.True(sync.doPullFile("/mnt/sdcard/Music/song.mp3", back, new Monitor()));
+            sync.close();
+            Assert.Equal(data, File.ReadAllBytes(back));
+        }
+
+        [Fact]
+        public void PullOfMissingFile_Fails()
+        {
+            string local = Path.Combine(phone.Folder, "none.mp3");
+            var sync = new SyncService(PhoneStandIn.Serial);
+            Assert.True(sync.openSync());
+            Assert.False(sync.doPullFile("/mnt/sdcard/Music/none.mp3", local, new Monitor()));
+            sync.close();
+            Assert.False(File.Exists(local));
+        }
+
+        [Fact]
+        public void GetScreen_ReadsThePhonesPicture()
+        {
+            var screen = new ScreenSync();
+            Assert.True(screen.SetDevice(PhoneStandIn.Serial));
+            using (var expected = new Bitmap(Path.Combine(phone.Folder, "screen.png")))
+            {
+                for (int frame = 0; frame < 2; frame++)
+                {
+                    var image = (Bitmap)screen.GetScreen();
+                    Assert.NotNull(image);
+                    Assert.Equal(expected.Size, image.Size);
+                    Assert.Equal(expected.GetPixel(100, 100).ToArgb() & 0xFFFFFF, image.GetPixel(100, 100).ToArgb() & 0xFFFFFF);
+                }
+            }
+        }
+    }
+}
+
+namespace BririLin.Tests
+{
+    public class RawImageTests
+    {
+        [Fact]
+        public void ReadHeader_Version16HasSizeWidthHeight()
+        {
+            byte[] header = new[] { 480 * 800 * 2, 480, 800 }.SelectMany(BitConverter.GetBytes).ToArray();
+            var image = new RawImage();
+            Assert.True(image.readHeader(16, header));
+            Assert.Equal(16, image.bpp);
+            Assert.Equal(480 * 800 * 2, image.size);
+            Assert.Equal(480, image.width);
+            Assert.Equal(800, image.height);
+        }
+    }
+}
