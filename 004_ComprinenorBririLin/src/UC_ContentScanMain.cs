@@ -921,6 +921,10 @@ namespace Com.prinenor.BririLin
             this.AppVisible(1);
             lblType.Text = strPhoneInfo;
             lblVesion.Text = strVersion;
+            if (CloseHttp != null)
+            {
+                CloseHttp();
+            }
             if (this.scanThread != null)
             {
                 this.scanThread.Abort();
