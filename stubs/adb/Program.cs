@@ -121,7 +121,7 @@ namespace AdbStub
                     return 0;
             }
             // The commands below run on the device.
-            if ((serial != null && serial != Phone.Serial))
+            if (serial != null && serial != Phone.Serial)
             {
                 Console.Error.Write("error: device not found\n");
                 return 1;
@@ -175,19 +175,14 @@ namespace AdbStub
                 Console.Write("* daemon not running. starting it now on port 5037 *\n");
             }
             // The daemon gets its own pipes, so the caller reading this command's output is not held open by it.
-            ProcessStartInfo info = new ProcessStartInfo(Process.GetCurrentProcess().MainModule.FileName,
-                string.Format("\"{0}\" --daemon", typeof(Program).Assembly.Location))
+            // Under Mono the runtime is the process; it is given this exe as its first argument.
+            string exe = typeof(Program).Assembly.Location;
+            string host = Process.GetCurrentProcess().MainModule.FileName;
+            bool mono = Path.GetFileName(host).StartsWith("mono");
+            Process.Start(new ProcessStartInfo(mono ? host : exe, mono ? string.Format("\"{0}\" --daemon", exe) : "--daemon")
             {
                 UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true
-            };
-            if (!Path.GetFileName(info.FileName).StartsWith("mono"))
-            {
-                info = new ProcessStartInfo(typeof(Program).Assembly.Location, "--daemon")
-                {
-                    UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true
-                };
-            }
-            Process.Start(info);
+            });
             for (int i = 0; i < 100 && !Daemon.IsRunning(); i++)
             {
                 Thread.Sleep(100);
@@ -348,12 +343,12 @@ namespace AdbStub
                         else if (request == "host:version")
                         {
                             Okay(s);
-                            WriteString(s, "0020");
+                            WriteRequest(s, "0020");
                         }
                         else if (request == "host:devices")
                         {
                             Okay(s);
-                            WriteString(s, string.Format("{0}\t{1}\n", Phone.Serial, Phone.State));
+                            WriteRequest(s, string.Format("{0}\t{1}\n", Phone.Serial, Phone.State));
                         }
                         else if (request.StartsWith("host:transport:") || request.StartsWith("host:host:"))
                         {
@@ -500,12 +495,7 @@ namespace AdbStub
         static void Fail(Stream s, string message)
         {
             s.Write(Encoding.ASCII.GetBytes("FAIL"), 0, 4);
-            WriteString(s, message);
-        }
-
-        static void WriteString(Stream s, string text)
-        {
-            WriteRequest(s, text);
+            WriteRequest(s, message);
         }
 
         /// <summary>A 4-hex-digit length and that many bytes; null at the end of the stream.</summary>
