@@ -10,6 +10,8 @@ namespace BririLin.Tests
         [Fact]
         public void PauseHoldsTheWorkAndCancelEndsIt()
         {
+            // no UI message loop here: completion must not be posted to a WinForms context left by a control test
+            SynchronizationContext.SetSynchronizationContext(null);
             int steps = 0;
             var done = new ManualResetEvent(false);
             bool cancelled = false;

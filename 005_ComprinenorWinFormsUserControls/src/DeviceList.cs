@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using Entity;
-using CalrobexBLL;
+using TianyiBLL;
 
 namespace Com.prinenor.WinForms.UserControls
 {

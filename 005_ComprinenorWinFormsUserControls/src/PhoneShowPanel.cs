@@ -32,7 +32,7 @@ namespace Com.prinenor.WinForms.UserControls
             adbi = new AdbAdapter.ScreenSync();  
 
             //初始化后台获取屏幕图像进程
-            bllphone = new CalrobexBLL.DownLoad.BLLPhone();
+            bllphone = new TianyiBLL.DownLoad.BLLPhone();
             // The worker is started and cancelled by PlayStop and ClosePhowShowPanle.
             bkGetImage = new Communication.BackWorker(null, DoWorkHandler_GetImage, ProgressChangedHandler_GetImage, null);
         }
@@ -161,7 +161,7 @@ namespace Com.prinenor.WinForms.UserControls
         private AdbAdapter.ScreenSync adbi;
         private Image piimg = null;
 
-        CalrobexBLL.DownLoad.BLLPhone bllphone;
+        TianyiBLL.DownLoad.BLLPhone bllphone;
 
         /// <summary>
         /// 设备断开连接时调用此接口关闭截屏线程
@@ -522,7 +522,10 @@ namespace Com.prinenor.WinForms.UserControls
             {
                 _SysnPaly = false;
                 bkGetImage.Cancel();
-                BtPlay.BackgroundImage = Properties.Resources.play_cli_btn_s1;
+                BtPlay.ImDisabled = Properties.Resources.thesame;
+                BtPlay.ImDown = Properties.Resources.thesameclick;
+                BtPlay.ImEnabled = Properties.Resources.thesame;
+                BtPlay.ImHover = Properties.Resources.thesamehover;
             }
             catch { }
         }

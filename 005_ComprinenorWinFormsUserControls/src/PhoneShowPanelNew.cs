@@ -589,7 +589,10 @@ namespace Com.prinenor.WinForms.UserControls
             {
                 this._SysnPaly = false;
                 this.bkGetImage.Cancel();
-                this.BtPlay.BackgroundImage = Com.prinenor.WinForms.UserControls.Properties.Resources.play_cli_btn_s1;
+                BtPlay.ImDisabled = Com.prinenor.WinForms.UserControls.Properties.Resources.thesame;
+                BtPlay.ImDown = Com.prinenor.WinForms.UserControls.Properties.Resources.thesameclick;
+                BtPlay.ImEnabled = Com.prinenor.WinForms.UserControls.Properties.Resources.thesame;
+                BtPlay.ImHover = Com.prinenor.WinForms.UserControls.Properties.Resources.thesamehover;
             }
             catch
             { }

@@ -12,7 +12,7 @@ namespace Com.prinenor.WinForms.UserControls
     /// </summary>
     public partial class UC_Login : UserControl
     {
-        private System.Collections.Generic.Dictionary<string, Com.prinenor.Entity.WelCome.LoginInfo> UslogonDic;
+        private System.Collections.Generic.Dictionary<string, Entity.WelCome.LoginInfo> UslogonDic;
 
         /// <summary>
         /// 登录事件
@@ -22,14 +22,14 @@ namespace Com.prinenor.WinForms.UserControls
         private BackWorker bkWorkerLogin = new BackWorker();
         private BackWorker bkWorkerDataBind = new BackWorker();
 
-        private CalrobexBLL.WelCome.BLLLoginInfo m_BllLogInfo;
+        private TianyiBLL.WelCome.BLLLoginInfo m_BllLogInfo;
         private bool m_FirstLoad;
         public UC_Login()
         {
             InitializeComponent();
             this.m_FirstLoad = true;
-            this.m_BllLogInfo = new CalrobexBLL.WelCome.BLLLoginInfo();
-            UslogonDic = new Dictionary<string, Com.prinenor.Entity.WelCome.LoginInfo>();
+            this.m_BllLogInfo = new TianyiBLL.WelCome.BLLLoginInfo();
+            UslogonDic = new Dictionary<string, Entity.WelCome.LoginInfo>();
         }
 
         #region 事件
@@ -49,7 +49,7 @@ namespace Com.prinenor.WinForms.UserControls
                 return;
             }
 
-            Com.prinenor.WinForms.Common.SystemInfo.LoginInfo=""; 
+            Common.SystemInfo.LoginInfo=""; 
             SetEnabled(false);
             string[] args = new string[3];
             args[0] = Common.Config.GetObj.UrlLogin;
@@ -114,7 +114,7 @@ namespace Com.prinenor.WinForms.UserControls
                 if (OnLoginLogout != null)
                 {
                     //保存事件数据
-                    Com.prinenor.WinForms.Common.SystemInfo.LoginInfo = result;
+                    Common.SystemInfo.LoginInfo = result;
                     LoginEventArgs evenArgs = new LoginEventArgs(dicTemp["userid"],objArr[1]);
                     //保存本地数据库
 
@@ -228,12 +228,12 @@ namespace Com.prinenor.WinForms.UserControls
                     DataSet set = e.Result as DataSet;
                     lb_username.BeginUpdate();
                     lb_username.Items.Clear();
-                    Com.prinenor.Entity.WelCome.LoginInfo loginInfo;
+                    Entity.WelCome.LoginInfo loginInfo;
                     string strKey;
                     #region foreach
                     foreach (DataRow row in set.Tables[0].Rows)
                     {
-                        loginInfo = new Com.prinenor.Entity.WelCome.LoginInfo();
+                        loginInfo = new Entity.WelCome.LoginInfo();
                         loginInfo.LoginInfoID = row["LoginInfoID"].ToString();
                         loginInfo.LoginName = row["LoginName"].ToString();
                         loginInfo.PassWord = row["PassWord"].ToString();
@@ -304,7 +304,7 @@ namespace Com.prinenor.WinForms.UserControls
             this.ClearControls();
             if (!string.IsNullOrEmpty(this.lb_username.Text))
             {
-                Com.prinenor.Entity.WelCome.LoginInfo loginInfo = null;
+                Entity.WelCome.LoginInfo loginInfo = null;
                 if (UslogonDic != null && UslogonDic.Count > 0)
                 {
                     UslogonDic.TryGetValue(this.lb_username.Text.Trim(), out loginInfo);
@@ -335,7 +335,7 @@ namespace Com.prinenor.WinForms.UserControls
             this.ClearControls();
             if (!string.IsNullOrEmpty(this.lb_username.Text.Trim()))
             {
-                Com.prinenor.Entity.WelCome.LoginInfo loginInfo = null;
+                Entity.WelCome.LoginInfo loginInfo = null;
                 if (UslogonDic != null && UslogonDic.Count > 0)
                 {
                     UslogonDic.TryGetValue(this.lb_username.Text.Trim(), out loginInfo);
@@ -371,7 +371,7 @@ namespace Com.prinenor.WinForms.UserControls
                 {
                     this.Login();
                 }
-                Com.prinenor.Entity.WelCome.LoginInfo loginInfo=null;
+                Entity.WelCome.LoginInfo loginInfo=null;
                 if (UslogonDic != null && UslogonDic.Count > 0)
                 {
                     UslogonDic.TryGetValue(this.lb_username.Text.Trim(), out loginInfo);
@@ -428,7 +428,7 @@ namespace Com.prinenor.WinForms.UserControls
             {
                 BackWorkerArguments arguments = e.Argument as BackWorkerArguments;
                 string arg = Convert.ToString(arguments.Args);
-                CalrobexBLL.WelCome.BLLLoginInfo bkLoginInfo = new CalrobexBLL.WelCome.BLLLoginInfo();
+                TianyiBLL.WelCome.BLLLoginInfo bkLoginInfo = new TianyiBLL.WelCome.BLLLoginInfo();
 
                 bkLoginInfo.GetLoginInfoByName(arg);
             }
@@ -458,7 +458,7 @@ namespace Com.prinenor.WinForms.UserControls
         /// </summary>
         /// <param name="loginName"></param>
         /// <returns></returns>
-        private Com.prinenor.Entity.WelCome.LoginInfo GetLoginInof(string loginName)
+        private Entity.WelCome.LoginInfo GetLoginInof(string loginName)
         {
             return m_BllLogInfo.GetLoginInfoByName(loginName);
         }
