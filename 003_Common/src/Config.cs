@@ -43,6 +43,19 @@ namespace Common
         public string DeviceHelpUrl;
         public string DeviceUrl;
         /// <summary>
+        /// 体检设置、体检各步骤的应用、黑名单、黑名单处理上报
+        /// </summary>
+        public string ScanInfoUrl;
+        public string ScanAppUrl;
+        public string BlackListUrl;
+        public string BlackUpUrl;
+        /// <summary>
+        /// 上报已适配的手机、未知设备；手机驱动列表
+        /// </summary>
+        public string AdaptedPhoneUrl;
+        public string UnknowCellUrl;
+        public string DriverListUrl;
+        /// <summary>
         /// 下载的应用存放目录（相对路径以程序目录为起点）
         /// </summary>
         public string AppLib;

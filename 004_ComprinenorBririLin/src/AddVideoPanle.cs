@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using Com.prinenor.BririLin.Content_Recorder;
+using Com.prinenor.BririLin.Content_Video;
 using Com.prinenor.WinForms.UserControls;
 using TianyiBLL;
 using Communication;

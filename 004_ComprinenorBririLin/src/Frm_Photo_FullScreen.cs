@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using Com.prinenor.Communication;
+using Communication;
 using Com.prinenor.WinForms.UserControls;
 
 namespace Com.prinenor.BririLin
@@ -31,7 +31,7 @@ namespace Com.prinenor.BririLin
         public String FileName { get { return _fileName ; } }
         public String FilePath { get { return _filePath; } }
 
-		private SortConnectPhone ph =  CalrobexBLL.CurrentDeviceDetailInfo.ShortConect.Clone();
+		private SortConnectPhone ph =  TianyiBLL.CurrentDeviceDetailInfo.ShortConect.Clone();
         /// <summary>
         /// 创建全屏显示图片窗体实例.
         /// </summary>

@@ -16,7 +16,6 @@ namespace Com.prinenor.BririLin
     using System.Threading;
     using System.Windows.Forms;
     using TianyiBLL;
-    using TianyiBLL.BLLUSB;
     using TianyiBLL.DownLoad;
 
     /// <summary>
@@ -244,7 +243,7 @@ namespace Com.prinenor.BririLin
                     }
                     else
                     {
-                        PhoneDeviceDriver driver = Usb.GetPhoneDeviceDriver(args.DeviceDriverID);
+                        PhoneDeviceDriver driver = BLLUSB.Usb.GetPhoneDeviceDriver(args.DeviceDriverID);
                         if (driver == null)
                         {
                             e.Result = (object) InstallStatus.Fail;

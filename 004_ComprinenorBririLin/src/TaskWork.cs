@@ -5,6 +5,14 @@ using Common.Enmu;
 namespace Com.prinenor.BririLin
 {
     /// <summary>
+    /// 传输任务的种类（TaskWork.TaskType，任务列表按它选图标）
+    /// </summary>
+    public static class TaskWorkType
+    {
+        public const int MusicUpload = 4;
+    }
+
+    /// <summary>
     /// 传输任务工作接口
     /// </summary>
     public class TaskWork

@@ -6,12 +6,10 @@ using System.Drawing;
 using System.Threading;
 using Com.prinenor.WinForms.UserControls;
 using Common;
-using Common.Data;
 using Common.Enum;
 using Entity;
 using AdbAdapter;
 using Communication;
-using Common.App;
 
 
 namespace Com.prinenor.BririLin

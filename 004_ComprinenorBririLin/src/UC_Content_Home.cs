@@ -7,7 +7,7 @@ using System.Drawing;
 using Com.prinenor.WinForms.UserControls;
 
 using Communication;
-using CalrobexBLL;
+using TianyiBLL;
 using Entity;
 using Common;
 using Common.Enmu;
@@ -120,7 +120,7 @@ namespace Com.prinenor.BririLin
             {
                 // Runs on the background worker. The URL is MobileExclusiveUrl with the phone
                 // brand appended directly.
-                MemoryStream ms = HttpHelper.Download(string.Format("{0}{1}", Config.GetObj.MobileExclusiveUrl, CalrobexBLL.CurrentDeviceDetailInfo.PhoneDetailInfo.Brand));
+                MemoryStream ms = HttpHelper.Download(string.Format("{0}{1}", Config.GetObj.MobileExclusiveUrl, TianyiBLL.CurrentDeviceDetailInfo.PhoneDetailInfo.Brand));
                 // An empty response returns without touching m_packageId. Whether the panel
                 // appears depends on the value it already holds.
                 if (ms == null || ms.Length <= 0)
@@ -137,7 +137,7 @@ namespace Com.prinenor.BririLin
                 m_CurrentMobileExclusive = new MobileExclusive();
                 m_CurrentMobileExclusive.m_package = new List<ExclusiveDetails>();
                 m_CurrentMobileExclusive.m_logoPath = global::Com.prinenor.BririLin.Properties.Resources.exclusiveapp;
-                m_CurrentMobileExclusive.m_mobileName = CalrobexBLL.CurrentDeviceDetailInfo.PhoneDetailInfo.Brand;
+                m_CurrentMobileExclusive.m_mobileName = TianyiBLL.CurrentDeviceDetailInfo.PhoneDetailInfo.Brand;
                 for (int i = me.Apps.Count, j = 0; j < i; j++)
                 {
                     ms = HttpHelper.Download(me.Apps[j].ImageUrl);
@@ -199,7 +199,7 @@ namespace Com.prinenor.BririLin
             {
                 // Downloads need both a connected device and a logged-in user. Otherwise the click
                 // does nothing.
-                if (String.IsNullOrEmpty(CalrobexBLL.CurrentDeviceDetailInfo.DeviceNumber))
+                if (String.IsNullOrEmpty(TianyiBLL.CurrentDeviceDetailInfo.DeviceNumber))
                 {
                     return;
                 }
@@ -287,7 +287,7 @@ namespace Com.prinenor.BririLin
         {
             if (first)
             {
-                this.SetHomeInfo(CalrobexBLL.CurrentDeviceDetailInfo.PhoneDetailInfo);
+                this.SetHomeInfo(TianyiBLL.CurrentDeviceDetailInfo.PhoneDetailInfo);
                 (this.ParentForm as Frm_Main).InvokeScript("getUserinfo");
                 m_thMobileExclusive.Start();
             }
@@ -304,8 +304,8 @@ namespace Com.prinenor.BririLin
         {
             // Free space is total minus used, in the device's units. For example, rom 16000 and
             // use_rom 9000 give 7000.
-            CalrobexBLL.CurrentDeviceDetailInfo.FreePhone = inInfo.rom - inInfo.use_rom;
-            CalrobexBLL.CurrentDeviceDetailInfo.FreeSDCard = inInfo.sd_rom - inInfo.use_sd_rom;
+            TianyiBLL.CurrentDeviceDetailInfo.FreePhone = inInfo.rom - inInfo.use_rom;
+            TianyiBLL.CurrentDeviceDetailInfo.FreeSDCard = inInfo.sd_rom - inInfo.use_sd_rom;
             (this.ParentForm as Frm_Main).SetMobileTitle(inInfo.Brand);
             string Manufacture = inInfo.manifacture;
             if (!string.IsNullOrEmpty(Manufacture))
@@ -390,11 +390,11 @@ namespace Com.prinenor.BririLin
         private void StrtGetPhoneInfo(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             bDoWork = true;
-            PhoneInfo inPhone = CalrobexBLL.CurrentDeviceDetailInfo.ShortConect.GetPhoneDetailInfo();
+            PhoneInfo inPhone = TianyiBLL.CurrentDeviceDetailInfo.ShortConect.GetPhoneDetailInfo();
             // A null reply keeps the previous info, which CompleteWork still redisplays.
             if (null != inPhone)
             {
-                CalrobexBLL.CurrentDeviceDetailInfo.PhoneDetailInfo = inPhone;
+                TianyiBLL.CurrentDeviceDetailInfo.PhoneDetailInfo = inPhone;
             }
         }
         private void CompleteWork(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
@@ -403,7 +403,7 @@ namespace Com.prinenor.BririLin
             // blocked.
             if (!e.Cancelled)
             {
-                this.SetHomeInfo(CalrobexBLL.CurrentDeviceDetailInfo.PhoneDetailInfo);
+                this.SetHomeInfo(TianyiBLL.CurrentDeviceDetailInfo.PhoneDetailInfo);
             }
             bDoWork = false;
         }
@@ -428,8 +428,8 @@ namespace Com.prinenor.BririLin
         /// </summary>
         public void SetScreen()
         {
-            this.phoneShowPanel1.SerialNUM = CalrobexBLL.CurrentDeviceDetailInfo.DeviceNumber;
-            this.phoneShowPanel1.SetPIDVID(CalrobexBLL.CurrentDeviceDetailInfo.Pid, CalrobexBLL.CurrentDeviceDetailInfo.Vid);
+            this.phoneShowPanel1.SerialNUM = TianyiBLL.CurrentDeviceDetailInfo.DeviceNumber;
+            this.phoneShowPanel1.SetPIDVID(TianyiBLL.CurrentDeviceDetailInfo.Pid, TianyiBLL.CurrentDeviceDetailInfo.Vid);
             this.timer1.Enabled = true;
         }
         public void CloseFullScreeDialog()
@@ -507,10 +507,10 @@ namespace Com.prinenor.BririLin
         }
         private void DoWorkHandler_OpenFtp(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            CalrobexBLL.BLLAdb tempadb = CalrobexBLL.BLLAdb.GetInstance();
+            TianyiBLL.BLLAdb tempadb = TianyiBLL.BLLAdb.GetInstance();
             string strEXEId;
-            CalrobexBLL.CurrentDeviceDetailInfo.ShortConect.AppOper(1, out strEXEId);
-            if (tempadb.OpenFtp(CalrobexBLL.CurrentDeviceDetailInfo.DeviceNumber, "5000", "2121", "5001", "10069", out strEXEId, "wdj", "1234"))
+            TianyiBLL.CurrentDeviceDetailInfo.ShortConect.AppOper(1, out strEXEId);
+            if (tempadb.OpenFtp(TianyiBLL.CurrentDeviceDetailInfo.DeviceNumber, "5000", "2121", "5001", "10069", out strEXEId, "wdj", "1234"))
             {
                 e.Result = "1";
             }

@@ -1,11 +1,11 @@
 namespace Com.prinenor.BririLin
 {
-	using Com.prinenor.Adapter;
-	using Com.prinenor.Base.Common;
-	using Com.prinenor.Base.Common.Enum;
-	using Com.prinenor.Base.Communication;
-	using Com.prinenor.Base.UI.UserControls.UC_MessageBox;
-	using Com.prinenor.Base.UI.UserControls.UC_ProgressODom;
+	using AdbAdapter;
+	using Common;
+	using Common.Enum;
+	using Communication;
+	using UC_MessageBox = UserControls.UC_MessageBox;
+	using ProgressODoom;
 	using Com.prinenor.WinForms.UserControls;
 	using System;
 	using System.Collections.Generic;

@@ -9,9 +9,9 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Threading;
 using System.Windows.Forms;
-using CalrobexBLL;
+using TianyiBLL;
 
-using Com.prinenor.BririLin.UserControls.UC_MessageBox;
+using UserControls.UC_MessageBox;
 using Com.prinenor.WinForms.UserControls;
 using DeviceConnectInfo = Com.prinenor.WinForms.UserControls.DeviceConnectInfo;
 

@@ -7,7 +7,7 @@ using Com.prinenor.WinForms.UserControls;
 using Entity;
 using Common;
 using Communication;
-using CalrobexBLL;
+using TianyiBLL;
 namespace Com.prinenor.BririLin
 {
     public partial class UC_LoadPage : UCMainContentPanel

@@ -1,19 +1,13 @@
 using System;
-using Adapter;
+using AdbAdapter;
 using System.Drawing;
 using System.Windows.Forms;
 using Common;
 using Entity;
 using Com.prinenor.WinForms.UserControls.Properties;
-using Communication.BackgroudService;
 using System.Threading;
-using Communication.Interface;
-using Communication.Models.LinuxDevice;
-using Communication.Models.SungeDevice;
-using Communication.Comman;
 using Communication;
-using Communication.Entity;
-using Com.prinenor.CalrobexBLL.Impl;
+using TianyiBLL;
 
 using Com.prinenor.WinForms.UserControls;
 

@@ -1,6 +1,6 @@
-using Com.prinenor.CommonInterface;
-using Com.prinenor.Communication;
-using Com.prinenor.Entity;
+using Common;
+using Communication;
+using Entity;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -44,7 +44,7 @@ namespace Com.prinenor.BririLin
             // A clone is used, so this task's progress handler is attached to its own copy and not
             // to the shared connection.
             SortConnectPhone sortConnectPhone = TianyiBLL.CurrentDeviceDetailInfo.ShortConect.Clone();
-            sortConnectPhone.UpFileEvent += new ConnectPhone.UpFileEventHandler(this.ph_UpFileEvent);
+            sortConnectPhone.UpFileEvent += new EventHandler<UpFileEventArgs>(this.ph_UpFileEvent);
             TaskResult taskResult = new TaskResult();
             FileInfo fileInfo = new FileInfo(str);
             // A zero-byte file is never sent to the phone and is reported as a failure.

@@ -53,7 +53,7 @@ namespace Com.prinenor.BririLin
             string mst = "";
 
             //实际执行命令
-            SortConnectPhone ph = CalrobexBLL.CurrentDeviceDetailInfo.ShortConect.Clone();
+            SortConnectPhone ph = TianyiBLL.CurrentDeviceDetailInfo.ShortConect.Clone();
             ph.UpFileEvent += ph_UpFileEvent;//监听文件上载过程
             TaskResult var = new TaskResult();
             FileInfo inf = new FileInfo(fileName);

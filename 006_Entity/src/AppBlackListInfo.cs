@@ -9,5 +9,7 @@ namespace Entity
         /// 1：弹出提示
         /// </summary>
         public int windowOnoff { get; set; }
+        public string packageName { get; set; }
+        public string appName { get; set; }
     }
 }

@@ -20,4 +20,12 @@ namespace Entity
         /// </summary>
         public string DeviceDriverID { get; set; }
     }
+
+    /// <summary>
+    /// 设备状态（写入 SystemInfo.Status）
+    /// </summary>
+    public enum DeviceStatus
+    {
+        offline = 5
+    }
 }

@@ -52,6 +52,14 @@ namespace Communication
         /// </summary>
         public bool IsPaused { get; private set; }
 
+        /// <summary>
+        /// 暂停时复位、继续时置位；工作中在此等待
+        /// </summary>
+        public ManualResetEvent ManualReset
+        {
+            get { return m_Arguments.ManualReset; }
+        }
+
         public void Start()
         {
             if (!m_Worker.IsBusy)

@@ -1,5 +1,7 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using AdbAdapter;
 
 namespace TianyiBLL
@@ -85,6 +87,57 @@ namespace TianyiBLL
         public bool InstallToPhoneSD(string serial, string apkPath, out string info)
         {
             return Result(m_Adb.ReInstall2SD(serial, apkPath), out info);
+        }
+    
+        /// <summary>
+        /// 读出安装包的信息（文件中 installLocation=、callBackUrl=、versionName= 行）；读不到的为空
+        /// </summary>
+        public static void GetAPKInfor(string apkPath, out string locationpath, out string callBackUrl, out string apkversion)
+        {
+            locationpath = "";
+            callBackUrl = "";
+            apkversion = "";
+            if (!File.Exists(apkPath))
+            {
+                return;
+            }
+            foreach (string line in File.ReadLines(apkPath).Take(20))
+            {
+                int eq = line.IndexOf('=');
+                string value = eq < 0 ? "" : line.Substring(eq + 1).Trim();
+                if (line.StartsWith("installLocation=")) locationpath = value;
+                else if (line.StartsWith("callBackUrl=")) callBackUrl = value;
+                else if (line.StartsWith("versionName=")) apkversion = value;
+            }
+        }
+
+        /// <summary>
+        /// 当前手机（厂商|品牌），连接后记在 SystemInfo.OpenAppInfo
+        /// </summary>
+        public string IsOpenApp(string manifacture, string brand)
+        {
+            return string.Format("{0}|{1}", manifacture, brand);
+        }
+
+        /// <summary>
+        /// 打开手机的 FTP 服务：转发控制端口和数据端口，再用系统的 FTP 客户端打开
+        /// </summary>
+        public bool OpenFtp(string serial, string hostPort, string devicePort, string hostDataPort, string deviceDataPort, out string info, string user, string password)
+        {
+            if (!OpenPipe(serial, hostPort, devicePort, out info) || !OpenPipe(serial, hostDataPort, deviceDataPort, out info))
+            {
+                return false;
+            }
+            try
+            {
+                Process.Start(string.Format("ftp://{0}:{1}@127.0.0.1:{2}/", user, password, hostPort));
+                return true;
+            }
+            catch (Exception ex)
+            {
+                info = ex.Message;
+                return false;
+            }
         }
     }
 }

@@ -1,7 +1,11 @@
+using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Windows.Forms;
 using AdbAdapter;
+using Common;
 using Entity;
+using TianyiDAL;
 
 namespace TianyiBLL
 {
@@ -57,6 +61,31 @@ namespace TianyiBLL
                 IsValid = !string.IsNullOrEmpty(device.Vid) && !string.IsNullOrEmpty(device.Pid),
                 DeviceDriverID = string.Format("VID_{0}&PID_{1}", device.Vid, device.Pid)
             };
+        }
+
+        /// <summary>
+        /// 已下载的驱动（本地表 PhoneDeviceDriver，DriverUpdateManager 写入）；没有时返回 null
+        /// </summary>
+        public PhoneDeviceDriver GetPhoneDeviceDriver(string deviceDriverId)
+        {
+            foreach (PhoneDeviceDriver driver in DriverUpdateManager.LoadDrivers())
+            {
+                if (string.Equals(driver.DeviceDriverID, deviceDriverId, StringComparison.OrdinalIgnoreCase))
+                {
+                    return driver;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// 上报不认识的设备（VID、PID、厂商、产品）
+        /// </summary>
+        public void UpLoadOnKonwPhone(DeviceEx device)
+        {
+            string result = "", error = "";
+            HttpHelper.GetResponse(string.Format(EnumAndConsts.ParamUnknowCell, Config.GetObj.UnknowCellUrl, device.Vid, device.Pid,
+                Uri.EscapeDataString(device.Manufacturer ?? ""), Uri.EscapeDataString(device.Product ?? "")), ref result, ref error);
         }
     }
 }

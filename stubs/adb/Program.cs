@@ -634,11 +634,4 @@ namespace AdbStub
     /// The phone's TCP ports behind a forward. No app on the phone listens yet, so the connection is closed,
     /// as adb does when nothing listens on the device port.
     /// </summary>
-    public static class DevicePort
-    {
-        public static void Connect(int devicePort, TcpClient client)
-        {
-            client.Close();
-        }
-    }
 }

@@ -1,0 +1,198 @@
+// The companion app (package com.wyq) of the phone stand-in: what listens on the phone's ports 5021 (short
+// connection: one JSON request line, one JSON answer line, file bytes after the line where a call carries a file)
+// and 5022 (long connection: a heartbeat line every half second while the app runs). It answers from the phone's
+// folder and runs only while installed, started (am start) and the phone is online.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace AdbStub
+{
+    public static class DevicePort
+    {
+        public static void Connect(int devicePort, TcpClient client)
+        {
+            using (client)
+            {
+                try
+                {
+                    NetworkStream s = client.GetStream();
+                    if (!CompanionApp.Running)
+                    {
+                        return;
+                    }
+                    if (devicePort == 5021)
+                    {
+                        CompanionApp.Short(s);
+                    }
+                    else if (devicePort == 5022)
+                    {
+                        CompanionApp.Long(s);
+                    }
+                }
+                catch (IOException) { }
+            }
+        }
+    }
+
+    public static class CompanionApp
+    {
+        public const string Package = "com.wyq";
+
+        static string RunningFile { get { return Path.Combine(Phone.Root, "running", Package); } }
+
+        public static bool Running
+        {
+            get { return Phone.IsInstalled(Package) && File.Exists(RunningFile) && Phone.State == "device"; }
+        }
+
+        public static void Short(Stream s)
+        {
+            JObject request = ReadLine(s);
+            if (request == null)
+            {
+                return;
+            }
+            JObject answer;
+            try
+            {
+                answer = Answer((string)request["cmd"], request, s);
+            }
+            catch (Exception ex)
+            {
+                answer = Error(ex.Message);
+            }
+            WriteLine(s, answer);
+        }
+
+        static JObject Ok() { return new JObject { ["ok"] = true }; }
+
+        static JObject Error(string error) { return new JObject { ["ok"] = false, ["error"] = error }; }
+
+        static JObject Answer(string cmd, JObject request, Stream s)
+        {
+            switch (cmd)
+            {
+                case "PhoneInfo":
+                    JObject info = Ok();
+                    info["data"] = PhoneInfo();
+                    return info;
+                case "AppOper":
+                    if ((int)request["op"] == 2)
+                    {
+                        File.Delete(RunningFile);
+                    }
+                    JObject oper = Ok();
+                    oper["info"] = "";
+                    return oper;
+                default:
+                    return Error("unknown command " + cmd);
+            }
+        }
+
+        public static void Long(Stream s)
+        {
+            JObject hello = ReadLine(s);
+            if (hello == null || (string)hello["cmd"] != "Hello")
+            {
+                return;
+            }
+            WriteLine(s, Ok());
+            while (Running)
+            {
+                WriteLine(s, new JObject { ["cmd"] = "Heartbeat" });
+                Thread.Sleep(500);
+            }
+        }
+
+        static readonly string[] MusicTypes = { ".mp3", ".wma", ".wav", ".aac", ".m4a", ".ogg", ".flac", ".amr" };
+        static readonly string[] VideoTypes = { ".mp4", ".3gp", ".avi", ".rmvb", ".rm", ".mkv", ".flv", ".wmv" };
+        static readonly string[] BookTypes = { ".txt", ".epub", ".umd", ".pdf" };
+        static readonly string[] PhotoTypes = { ".jpg", ".jpeg", ".png", ".gif", ".bmp" };
+
+        static IEnumerable<FileInfo> Files(string folder, string[] types = null)
+        {
+            if (!Directory.Exists(folder))
+            {
+                return Enumerable.Empty<FileInfo>();
+            }
+            return new DirectoryInfo(folder).GetFiles("*", SearchOption.AllDirectories)
+                .Where(f => types == null || types.Contains(f.Extension.ToLowerInvariant()));
+        }
+
+        static JObject PhoneInfo()
+        {
+            Dictionary<string, string> p = Phone.Props();
+            Func<string, long, long> size = (key, def) => { string v; long n; return p.TryGetValue(key, out v) && long.TryParse(v, out n) ? n : def; };
+            string[] packages = Directory.GetFiles(Phone.Packages).Select(Path.GetFileName).ToArray();
+            string app = Path.Combine(Phone.Packages, Package);
+            string version = File.ReadAllLines(app).Where(l => l.StartsWith("versionName=")).Select(l => l.Substring(12).Trim()).FirstOrDefault() ?? "";
+            string resolution = "";
+            string screen = Path.Combine(Phone.Root, "screen.png");
+            if (File.Exists(screen))
+            {
+                using (Image image = Image.FromFile(screen))
+                {
+                    resolution = image.Width + "x" + image.Height;
+                }
+            }
+            string wifi;
+            p.TryGetValue("wifi", out wifi);
+            return new JObject
+            {
+                ["manifacture"] = p["ro.product.manufacturer"],
+                ["Brand"] = p["ro.product.model"],
+                ["IMEI"] = p["imei"],
+                ["IMSI"] = p["imsi"],
+                ["wifiAddress"] = wifi ?? "",
+                ["appVersionName"] = version,
+                ["Version"] = p["ro.build.version.release"],
+                ["resolution"] = resolution,
+                ["sdPath"] = "/mnt/sdcard",
+                ["rom"] = size("rom", 8L << 30),
+                // the system takes 2 GB; the rest is what is installed and stored outside the sdcard
+                ["use_rom"] = (2L << 30) + Files(Phone.Packages).Sum(f => f.Length) + Files(Path.Combine(Phone.Root, "root")).Sum(f => f.Length),
+                ["sd_rom"] = size("sd_rom", 16L << 30),
+                ["use_sd_rom"] = Files(Phone.SdCard).Sum(f => f.Length),
+                ["music_size"] = Files(Phone.SdCard, MusicTypes).Sum(f => f.Length),
+                ["video_size"] = Files(Phone.SdCard, VideoTypes).Sum(f => f.Length),
+                ["txt_size"] = Files(Phone.SdCard, BookTypes).Sum(f => f.Length),
+                ["img_size"] = Files(Phone.SdCard, PhotoTypes).Sum(f => f.Length),
+                ["system_app_num"] = packages.Count(n => n.StartsWith("com.android.")),
+                ["user_app_num"] = packages.Count(n => !n.StartsWith("com.android.")),
+                ["total_video_num"] = Files(Phone.SdCard, VideoTypes).Count(),
+                ["total_txt_num"] = Files(Phone.SdCard, BookTypes).Count(),
+                ["total_photo_num"] = Files(Phone.SdCard, PhotoTypes).Count(),
+            };
+        }
+
+        public static JObject ReadLine(Stream s)
+        {
+            MemoryStream line = new MemoryStream();
+            int b;
+            while ((b = s.ReadByte()) != '\n')
+            {
+                if (b < 0)
+                {
+                    return null;
+                }
+                line.WriteByte((byte)b);
+            }
+            return JObject.Parse(Encoding.UTF8.GetString(line.ToArray()));
+        }
+
+        public static void WriteLine(Stream s, JObject message)
+        {
+            byte[] line = Encoding.UTF8.GetBytes(message.ToString(Formatting.None) + "\n");
+            s.Write(line, 0, line.Length);
+            s.Flush();
+        }
+    }
+}
