@@ -30,6 +30,7 @@ namespace BririLin.Tests
                 {
                     File.Copy(file, Path.Combine(to, Path.GetFileName(file)), true);
                 }
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "mobileAssistant.apk"), Path.Combine(Application.StartupPath, "mobileAssistant.apk"), true);
             }
         }
 

@@ -1594,6 +1594,9 @@ namespace Com.prinenor.BririLin
                 if (Common.DownLoadManager.UpdateManager.CheckExsitUpdate())
                 {
                     SetLinkClickText("有更新版本");
+                    // The box is created and shown on the UI thread, not on this pool thread.
+                    this.Invoke(new MethodInvoker(delegate
+                    {
                     if (m_UpdateMessageBox == null || m_UpdateMessageBox.IsDisposed)
                     {
                         m_UpdateMessageBox = new UpdateMessageBox();
@@ -1602,6 +1605,7 @@ namespace Com.prinenor.BririLin
                         m_UpdateMessageBox.OnBeginUpdate += messBox_OnBeginUpdate;
                         m_UpdateMessageBox.Show(this);
                     }
+                    }));
                 }
                 else
                 {
@@ -1729,7 +1733,7 @@ namespace Com.prinenor.BririLin
                     // If there is no scan info, or the stored phone record was installed within
                     // the scan interval, the old home face is used. This block mirrors the
                     // non-Invoke branch below, so both must change together.
-                    if (inScanInfo == null || (inPhoneInfo != null && (DateTime.Now - inPhoneInfo.InstallTime).Minutes < ScanManager.Instance.GetScanInterval()))
+                    if (inScanInfo == null || (inPhoneInfo != null && (DateTime.Now - inPhoneInfo.InstallTime).TotalMinutes < ScanManager.Instance.GetScanInterval()))
                     {//旧面貌
                         this.m_bNewFace = false;
                         this.uC_Content_SacnHome.PurgeThread();
@@ -1763,7 +1767,7 @@ namespace Com.prinenor.BririLin
             }
             else
             {
-                if (inScanInfo == null || (inPhoneInfo != null && (DateTime.Now - inPhoneInfo.InstallTime).Minutes < ScanManager.Instance.GetScanInterval()))
+                if (inScanInfo == null || (inPhoneInfo != null && (DateTime.Now - inPhoneInfo.InstallTime).TotalMinutes < ScanManager.Instance.GetScanInterval()))
                 {//旧面貌
                     this.m_bNewFace = false;
                     this.uC_Content_SacnHome.PurgeThread();

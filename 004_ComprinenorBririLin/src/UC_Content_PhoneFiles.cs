@@ -41,6 +41,7 @@ namespace Com.prinenor.BririLin
             lb_Count = new Label { AutoSize = true, Margin = new Padding(12, 8, 0, 0), BackColor = Color.Transparent };
             panel_Toolbar.Controls.Add(lb_Count);
             Controls.Add(panel_Toolbar);
+            BackColor = Color.White;
         }
 
         private void AddButton(string text, EventHandler click)
@@ -197,7 +198,7 @@ namespace Com.prinenor.BririLin
 
         protected UC_Content_GridFiles(string kind, string filter, HDataViewManager manager, params string[] titles) : base(kind, filter)
         {
-            hGrid = new HGridBase { Dock = DockStyle.Fill };
+            hGrid = new HGridBase { Dock = DockStyle.Fill, BackColor = Color.White };
             List<HColumnHeader> headers = new List<HColumnHeader>();
             for (int i = 0; i < titles.Length; i++)
             {

@@ -179,7 +179,7 @@ namespace Com.prinenor.BririLin
                             var result = ConnTipForm.Instance.Show(ParentForm, device);
                             if (result == System.Windows.Forms.DialogResult.OK)
                             {
-                                ((Frm_Main)this.ParentForm).ConnectDevict(device);
+                                this.Invoke(new EventHandler(delegate { ((Frm_Main)ParentForm).ConnectDevict(device); }));
                             }
                             else if (result == System.Windows.Forms.DialogResult.Retry)
                             {

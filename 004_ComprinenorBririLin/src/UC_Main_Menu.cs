@@ -84,9 +84,9 @@ namespace Com.prinenor.BririLin
         {
             // The sender is matched by reference against the seven fields. Any other object,
             // including null, throws.
-            if (who is PictureBox)
+            if (who is UC_MenuButton)
             {
-                PictureBox pb = (PictureBox)who;
+                UC_MenuButton pb = (UC_MenuButton)who;
                 if (pb.Equals(menu_welcome))
                     return EnumMenuName.WelcomeMenu;
                 else if (pb.Equals(menu_app))
@@ -299,7 +299,7 @@ namespace Com.prinenor.BririLin
         /// <summary>菜单按钮是否为可用，设置样式。</summary>
         private void menu_EnabledChanged(object sender, EventArgs e)
         {
-            PictureBox pb = sender as PictureBox;
+            UC_MenuButton pb = sender as UC_MenuButton;
             if (pb != null)
             {
                 // The checked button keeps its focus image even when it is disabled. Every other

@@ -79,7 +79,9 @@ namespace Com.prinenor.WinForms.UserControls
             this.panel_Header.Location = new System.Drawing.Point(0, 0);
             this.panel_Header.Margin = new System.Windows.Forms.Padding(0);
             this.panel_Header.Name = "panel_Header";
-            this.panel_Header.Size = new System.Drawing.Size(28000, 100);
+            // Wide enough for the column headers (20000 from x 128); an X11 window may be at most
+            // 32767 pixels wide, even after the form's font scaling enlarges it.
+            this.panel_Header.Size = new System.Drawing.Size(21000, 100);
             this.panel_Header.TabIndex = 0;
             // 
             // panel_ColumnHeader

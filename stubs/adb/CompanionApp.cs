@@ -69,12 +69,78 @@ namespace AdbStub
             {
                 answer = Error(ex.Message);
             }
-            WriteLine(s, answer);
+            if (answer != null)
+            {
+                WriteLine(s, answer);
+            }
         }
 
         static JObject Ok() { return new JObject { ["ok"] = true }; }
 
         static JObject Error(string error) { return new JObject { ["ok"] = false, ["error"] = error }; }
+
+        static JObject Data(JToken data) { JObject answer = Ok(); answer["data"] = data; return answer; }
+
+        static readonly Dictionary<string, string> Folders = new Dictionary<string, string>
+        {
+            { "music", "Music" }, { "photo", "DCIM" }, { "video", "Video" }, { "book", "eBook" }
+        };
+
+        static string PhonePath(FileInfo f)
+        {
+            return "/mnt/sdcard/" + f.FullName.Substring(Path.GetFullPath(Phone.SdCard).Length).TrimStart(Path.DirectorySeparatorChar).Replace(Path.DirectorySeparatorChar, '/');
+        }
+
+        /// <summary>A music id that stays the same for the same path (FNV-1a).</summary>
+        static long Id(string path)
+        {
+            ulong hash = 14695981039346656037;
+            foreach (char c in path)
+            {
+                hash = (hash ^ c) * 1099511628211;
+            }
+            return (long)(hash >> 1);
+        }
+
+        /// <summary>contacts.json: the phone book ("0") and the UIM card ("1"); made with a few contacts when missing.</summary>
+        static JObject Contacts()
+        {
+            string file = Path.Combine(Phone.Root, "contacts.json");
+            if (!File.Exists(file))
+            {
+                Func<string, string, string, string, JObject> c = (id, name, phone, email) => new JObject { ["contactid"] = id, ["name"] = name, ["phone"] = phone, ["email"] = email };
+                File.WriteAllText(file, new JObject
+                {
+                    ["0"] = new JArray(c("1", "张三", "13800000001", "zhangsan@example.com"), c("2", "李四", "13800000002", null), c("3", null, "13800000003", "")),
+                    ["1"] = new JArray(c("11", "王五", "13900000001", null))
+                }.ToString());
+            }
+            return JObject.Parse(File.ReadAllText(file));
+        }
+
+        /// <summary>Reads LENGTH bytes into the kind's folder on the sdcard; refused when they do not fit.</summary>
+        static JObject UpFile(string kind, string name, long length, Stream s)
+        {
+            string folder = Path.Combine(Phone.SdCard, Folders[kind]);
+            Directory.CreateDirectory(folder);
+            string target = Path.Combine(folder, name);
+            long free = (long)PhoneInfo()["sd_rom"] - (long)PhoneInfo()["use_sd_rom"];
+            using (Stream file = length > free ? Stream.Null : (Stream)File.Create(target))
+            {
+                byte[] buffer = new byte[64 * 1024];
+                for (long done = 0; done < length; )
+                {
+                    int n = s.Read(buffer, 0, (int)Math.Min(buffer.Length, length - done));
+                    if (n <= 0)
+                    {
+                        throw new IOException("upload ended early");
+                    }
+                    file.Write(buffer, 0, n);
+                    done += n;
+                }
+            }
+            return length > free ? Error("存储空间不足") : Ok();
+        }
 
         static JObject Answer(string cmd, JObject request, Stream s)
         {
@@ -92,6 +158,45 @@ namespace AdbStub
                     JObject oper = Ok();
                     oper["info"] = "";
                     return oper;
+                case "ContactList":
+                    return Data(Contacts()[(string)request["type"]]);
+                case "MusicList":
+                    return Data(new JArray(Files(Path.Combine(Phone.SdCard, "Music"), MusicTypes).Select(f => new JObject
+                    {
+                        ["id"] = Id(PhonePath(f)), ["title"] = Path.GetFileNameWithoutExtension(f.Name), ["duration"] = f.Length / 16,
+                        ["artist"] = "<unknown>", ["album"] = "<unknown>", ["size"] = f.Length, ["path"] = PhonePath(f)
+                    })));
+                case "FileList":
+                    return Data(new JArray(Files(Phone.SdCard, Kinds[(string)request["kind"]]).Select(f => new JObject
+                    {
+                        ["path"] = PhonePath(f), ["name"] = f.Name, ["size"] = f.Length
+                    })));
+                case "AddMusic":
+                    return File.Exists(Phone.LocalPath((string)request["path"])) ? Ok() : Error("文件不存在");
+                case "DeleteMusic":
+                    string music = Phone.LocalPath((string)request["path"]);
+                    if (!File.Exists(music) || Id((string)request["path"]) != (long)request["id"])
+                    {
+                        return Error("文件不存在");
+                    }
+                    File.Delete(music);
+                    return Ok();
+                case "UpFile":
+                    return UpFile((string)request["kind"], Path.GetFileName((string)request["name"]), (long)request["length"], s);
+                case "GetFile":
+                    string local = Phone.LocalPath((string)request["path"]);
+                    if (!File.Exists(local))
+                    {
+                        return Error("文件不存在");
+                    }
+                    JObject answer = Ok();
+                    answer["length"] = new FileInfo(local).Length;
+                    WriteLine(s, answer);
+                    using (FileStream file = File.OpenRead(local))
+                    {
+                        file.CopyTo(s);
+                    }
+                    return null;
                 default:
                     return Error("unknown command " + cmd);
             }
@@ -113,9 +218,13 @@ namespace AdbStub
         }
 
         static readonly string[] MusicTypes = { ".mp3", ".wma", ".wav", ".aac", ".m4a", ".ogg", ".flac", ".amr" };
-        static readonly string[] VideoTypes = { ".mp4", ".3gp", ".avi", ".rmvb", ".rm", ".mkv", ".flv", ".wmv" };
-        static readonly string[] BookTypes = { ".txt", ".epub", ".umd", ".pdf" };
+        static readonly string[] VideoTypes = { ".mp4", ".3gp", ".avi", ".rmvb", ".rm", ".mkv", ".flv", ".wmv", ".mpeg" };
+        static readonly string[] BookTypes = { ".txt", ".epub", ".umd", ".pdf", ".jar" };
         static readonly string[] PhotoTypes = { ".jpg", ".jpeg", ".png", ".gif", ".bmp" };
+        static readonly Dictionary<string, string[]> Kinds = new Dictionary<string, string[]>
+        {
+            { "photo", PhotoTypes }, { "video", VideoTypes }, { "book", BookTypes }
+        };
 
         static IEnumerable<FileInfo> Files(string folder, string[] types = null)
         {

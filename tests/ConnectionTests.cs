@@ -1,0 +1,91 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using AdbAdapter;
+using Com.prinenor.BririLin;
+using Communication;
+using Entity;
+using TianyiBLL;
+using Xunit;
+
+namespace BririLin.Tests
+{
+    [Collection("phone")]
+    public class ConnectionTests
+    {
+        readonly PhoneStandIn phone;
+
+        public ConnectionTests(PhoneStandIn phone)
+        {
+            this.phone = phone;
+        }
+
+        /// <summary>Runs the UI thread's messages until the condition holds.</summary>
+        static bool Pump(Func<bool> done, int timeoutMs = 30000)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < timeoutMs)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return done();
+        }
+
+        [Fact]
+        public void CheckStartPhoneAPK_InstallsMissingApp_ThenReadsPhoneInfo_AndLongConnectionReportsPhoneClosing()
+        {
+            File.Delete(Path.Combine(phone.Folder, "packages", "com.wyq"));
+            using (Frm_Main main = new Frm_Main())
+            {
+                string info;
+                Assert.False(main.CheckStartPhoneAPK(PhoneStandIn.Serial, m => { }, out info));
+                Assert.True(File.Exists(Path.Combine(phone.Folder, "packages", "com.wyq")));
+
+                Assert.True(main.CheckStartPhoneAPK(PhoneStandIn.Serial, m => { }, out info));
+                Assert.Equal("Stub Phone", CurrentDeviceDetailInfo.PhoneDetailInfo.Brand);
+                Assert.Equal("2.6.0", CurrentDeviceDetailInfo.PhoneDetailInfo.appVersionName);
+            }
+
+            Assert.True(BLLAdb.GetInstance().OpenPipe(PhoneStandIn.Serial, "10329", "5022", out string pipe));
+            LongConnectPhone longConnect = new LongConnectPhone();
+            ManualResetEvent lost = new ManualResetEvent(false);
+            longConnect.DisconectEvent += (s, e) => lost.Set();
+            Assert.True(longConnect.ConnectPhone());
+            Assert.False(lost.WaitOne(1500));
+            AdbHelper.GetInstance().KillApp(PhoneStandIn.Serial, "com.wyq");
+            Assert.True(lost.WaitOne(5000));
+            Assert.False(longConnect.ConnectPhone());
+        }
+
+        [Fact]
+        public void ConnectThenDisconnect_ThroughTheMainWindow()
+        {
+            StartupFiles.Ensure();
+            using (Frm_Main main = new Frm_Main())
+            {
+                main.Show();
+                FieldInfo current = typeof(Frm_Main).GetField("current_content_panel", BindingFlags.NonPublic | BindingFlags.Instance);
+                object home = typeof(Frm_Main).GetField("uC_Content_Home", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+                object welcome = typeof(Frm_Main).GetField("uC_Content_Welcome", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+                Pump(() => false, 1000);
+
+                main.ConnectDevict(new DeviceEx { SerialNumber = PhoneStandIn.Serial, Available = true, IsValid = true });
+                Assert.True(Pump(() => current.GetValue(main) == home), "home page shown");
+                Assert.Equal(PhoneStandIn.Serial, CurrentDeviceDetailInfo.DeviceNumber);
+                Assert.Equal("Stub", CurrentDeviceDetailInfo.PhoneDetailInfo.manifacture);
+                Assert.True(File.Exists(Path.Combine(phone.Folder, "running", "com.wyq")));
+
+                main.AsynDisConnectDevice();
+                Assert.True(Pump(() => current.GetValue(main) == welcome), "welcome page shown");
+                Assert.Null(CurrentDeviceDetailInfo.DeviceNumber);
+                // the companion app was told to quit
+                Assert.False(File.Exists(Path.Combine(phone.Folder, "running", "com.wyq")));
+            }
+        }
+    }
+}
