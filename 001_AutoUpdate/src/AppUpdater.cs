@@ -196,8 +196,11 @@ namespace AutoUpdate
 
             //新增更新列表文件内容 2010-03-01
             string content = this.DownAutoUpdateFile(string.Format("{0}/UpdateList.xml", this.m_UpdateUrl));
-            //如果检查最新的XML文件内容不为空 并且能成功加载文件
-            if (!string.IsNullOrEmpty(content) && m_ServiceXmlFiles.Load(content, false))
+            // Without the server's list there is nothing to compare: the check has failed.
+            if (string.IsNullOrEmpty(content) || !m_ServiceXmlFiles.Load(content, false))
+            {
+                return false;
+            }
             {
                 string localVersion = this.m_LocalXmlFiles.GetInnerText("AutoUpdater/Application/Version", "");
                 string netVersion = this.m_ServiceXmlFiles.GetInnerText("AutoUpdater/Application/Version", "");

@@ -1612,7 +1612,10 @@ namespace Com.prinenor.BririLin
                     SetLinkClickText("已是最新版");
                 }
             }
-            catch { }
+            catch
+            {
+                SetLinkClickText("检查更新失败");
+            }
             m_CheckUpdate = false;
         }
         private void messBox_OnBeginUpdate(object sender, EventArgs e)

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace Common.DownLoadManager
@@ -13,14 +14,11 @@ namespace Common.DownLoadManager
             string errInfo = "";
             AutoUpdate.AppUpdater updater = new AutoUpdate.AppUpdater();
             List<AutoUpdate.UpdateFile> filesList;
-            if (updater.CheckForUpdate(ref errInfo, out  filesList))
+            if (!updater.CheckForUpdate(ref errInfo, out  filesList))
             {
-                if (filesList != null && filesList.Count > 0)
-                {
-                    return true;
-                }
+                throw new ApplicationException("无法取得更新列表");
             }
-            return false;
+            return filesList != null && filesList.Count > 0;
         }
     }
 }
