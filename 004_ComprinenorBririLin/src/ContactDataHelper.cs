@@ -57,10 +57,10 @@ namespace Com.prinenor.BririLin
                 {
                     Contact c = contactList[rowIndex];
                     // Fields are not quoted, so commas are replaced with spaces to keep the
-                    // columns aligned. A null name is written as empty.
+                    // columns aligned. A null name, phone or email is written as empty.
                     builder.Append((c.name ?? "").Replace(",", " ") + ",");
-                    builder.Append(c.phone.Replace(",", " ") + ",");
-                    builder.Append(c.email.Replace(",", " ") + ",");
+                    builder.Append((c.phone ?? "").Replace(",", " ") + ",");
+                    builder.Append((c.email ?? "").Replace(",", " ") + ",");
                     builder.Append("\n");
                 }
             }

@@ -1,0 +1,93 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Com.prinenor.BririLin;
+using Com.prinenor.WinForms.UserControls;
+using Communication;
+using TianyiBLL;
+using Xunit;
+
+namespace BririLin.Tests
+{
+    [Collection("phone")]
+    public class ContentTests
+    {
+        readonly PhoneStandIn phone;
+
+        public ContentTests(PhoneStandIn phone)
+        {
+            this.phone = phone;
+            // the companion app installed and started, as the connect flow leaves it
+            string info;
+            BLLAdb adb = BLLAdb.GetInstance();
+            adb.InstallToPhoneRAM(PhoneStandIn.Serial, Path.Combine(System.Windows.Forms.Application.StartupPath, "mobileAssistant.apk"), out info);
+            adb.StartApp(PhoneStandIn.Serial, "com.wyq/com.ui.MobileAssistant", out info);
+            adb.OpenPipe(PhoneStandIn.Serial, "10328", "5021", out info);
+            CurrentDeviceDetailInfo.DeviceNumber = PhoneStandIn.Serial;
+            CurrentDeviceDetailInfo.PhoneDetailInfo = CurrentDeviceDetailInfo.ShortConect.GetPhoneDetailInfo();
+        }
+
+        [Fact]
+        public void Contacts_BothListsLoad_AndExportHoldsThemEvenWithoutPhoneOrEmail()
+        {
+            ContactDataHelper helper = new ContactDataHelper();
+            List<Contact> book = helper.GetContactData(0);
+            Assert.Equal(3, book.Count);
+            Assert.Equal("王五", Assert.Single(helper.GetContactData(1)).name);
+
+            string csv = Path.GetTempFileName();
+            HColumnHeader[] headers = { new HColumnHeader { CHText = "" }, new HColumnHeader { CHText = "姓名" }, new HColumnHeader { CHText = "电话" }, new HColumnHeader { CHText = "邮件" } };
+            helper.ExportCSV(new[] { 0, 1, 2 }, headers, book, csv);
+            string[] lines = File.ReadAllLines(csv, System.Text.Encoding.GetEncoding("gb2312"));
+            Assert.Equal("姓名,电话,邮件,", lines[0]);
+            Assert.Equal("张三,13800000001,zhangsan@example.com,", lines[1]);
+            Assert.Equal("李四,13800000002,,", lines[2]);
+            Assert.Equal(",13800000003,,", lines[3]);
+            File.Delete(csv);
+        }
+
+        [Fact]
+        public void Music_PushListExportDelete_AndTheirErrors()
+        {
+            MusicDataHelper helper = new MusicDataHelper();
+            string song = Path.Combine(Path.GetTempPath(), "song" + Path.GetRandomFileName() + ".mp3");
+            File.WriteAllBytes(song, Enumerable.Range(0, 100000).Select(i => (byte)(i * 7)).ToArray());
+            long total = 0;
+            Assert.True(helper.PushMusic(song, p => total = System.Math.Max(total, p.denominator), () => false, () => { }));
+            Assert.Equal(100000, total);
+
+            Music pushed = helper.GetContactData().Single(m => m.title == Path.GetFileNameWithoutExtension(song));
+            Assert.Equal("/mnt/sdcard/Music/" + Path.GetFileName(song), pushed.path);
+            Assert.Equal(100000, pushed.size);
+
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            Assert.True(helper.ExportMusic(pushed.path, dir, p => { }));
+            Assert.Equal(File.ReadAllBytes(song), File.ReadAllBytes(Path.Combine(dir, Path.GetFileName(song))));
+
+            Assert.True(helper.DeleteMusic(new DeleteMusicInfo { id = pushed.id, path = pushed.path }));
+            Assert.DoesNotContain(helper.GetContactData(), m => m.path == pushed.path);
+            // a file that is gone: delete and export fail, and the export leaves no file behind
+            Assert.False(helper.DeleteMusic(new DeleteMusicInfo { id = pushed.id, path = pushed.path }));
+            File.Delete(Path.Combine(dir, Path.GetFileName(song)));
+            Assert.False(helper.ExportMusic(pushed.path, dir, p => { }));
+            Assert.False(File.Exists(Path.Combine(dir, Path.GetFileName(song))));
+            Assert.False(helper.PushMusic(song + ".missing", p => { }, () => false, () => { }));
+
+            // no free space on the sdcard: the companion app refuses the upload
+            string props = Path.Combine(phone.Folder, "device.properties");
+            string saved = File.ReadAllText(props);
+            try
+            {
+                File.AppendAllText(props, "sd_rom=50000\n");
+                Assert.False(helper.UpLoadMusic(song, p => { }, () => false, () => { }));
+                Assert.False(File.Exists(Path.Combine(phone.Folder, "sdcard", "Music", Path.GetFileName(song))));
+            }
+            finally
+            {
+                File.WriteAllText(props, saved);
+            }
+            Assert.True(helper.UpLoadMusic(song, p => { }, () => false, () => { }));
+            Assert.True(File.Exists(Path.Combine(phone.Folder, "sdcard", "Music", Path.GetFileName(song))));
+        }
+    }
+}
