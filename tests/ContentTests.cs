@@ -89,5 +89,52 @@ namespace BririLin.Tests
             Assert.True(helper.UpLoadMusic(song, p => { }, () => false, () => { }));
             Assert.True(File.Exists(Path.Combine(phone.Folder, "sdcard", "Music", Path.GetFileName(song))));
         }
+
+        static bool Finish(TaskWork task)
+        {
+            task.Start();
+            return Pump(() => task.TaskStatus == Common.Enmu.EnumTransferTaskStatus.Completed || task.TaskStatus == Common.Enmu.EnumTransferTaskStatus.Failed)
+                && task.TaskStatus == Common.Enmu.EnumTransferTaskStatus.Completed;
+        }
+
+        static bool Pump(System.Func<bool> done)
+        {
+            System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < 20000)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return done();
+        }
+
+        [Fact]
+        public void PhotoVideoBookUploads_LandOnTheirPages_AndAnEmptyPhotoFails()
+        {
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            string photo = Path.Combine(dir, "pic.png"), video = Path.Combine(dir, "clip.mp4"), book = Path.Combine(dir, "story.txt");
+            new System.Drawing.Bitmap(8, 8).Save(photo);
+            File.WriteAllBytes(video, new byte[300000]);
+            File.WriteAllText(book, "once upon a time");
+
+            Assert.True(Finish(new UC_UploadPhoto(photo)));
+            Assert.True(Finish(new UC_UploadVideo(video)));
+            Assert.True(Finish(new UC_UploadBook(book)));
+            SortConnectPhone connect = CurrentDeviceDetailInfo.ShortConect;
+            Assert.Contains(connect.GetFileList("photo"), f => f.path == "/mnt/sdcard/DCIM/pic.png");
+            Assert.Contains(connect.GetFileList("video"), f => f.name == "clip.mp4" && f.size == 300000);
+            Assert.Contains(connect.GetFileList("book"), f => f.path == "/mnt/sdcard/eBook/story.txt");
+
+            // a photo exported back from the phone, as the full-screen view does
+            string error = "";
+            string back = Directory.CreateDirectory(Path.Combine(dir, "back")).FullName;
+            Assert.True(connect.Clone().ExportFile(0, "pic.png", "/mnt/sdcard/DCIM/pic.png", back, ref error));
+            Assert.Equal(File.ReadAllBytes(photo), File.ReadAllBytes(Path.Combine(back, "pic.png")));
+
+            File.WriteAllBytes(photo, new byte[0]);
+            UC_UploadPhoto empty = new UC_UploadPhoto(photo);
+            Assert.False(Finish(empty));
+            Assert.Equal("添加失败，照片内容为空。", empty.TaskMsg);
+        }
     }
 }

@@ -53,8 +53,8 @@ namespace Com.prinenor.BririLin
                 Model.Location = new Point(0, 0);
                 Model.BringToFront();
                 Model.Controls.Remove(this);
-                this.Parent.Resize += new EventHandler(Parent_Resize);
                 Model.Controls.Add(this);
+                this.Parent.Resize += new EventHandler(Parent_Resize);
                 this.BringToFront();
                 // Centres the panel with integer division. For example, a 1000x600 parent and the
                 // 681x331 panel give Left 159 and Top 134.
@@ -149,8 +149,16 @@ namespace Com.prinenor.BririLin
             HideMe();
         }
 
+        /// <summary>
+        /// The chosen files go to the transfer list as video uploads.
+        /// </summary>
         private void BTOk_Click(object sender, EventArgs e)
         {
+            foreach (string path in openFileDialog1.FileNames)
+            {
+                ((Frm_Main)this.ParentForm).AddTask(path);
+            }
+            HideMe();
         }
 
         private void BTAddVideo_Click(object sender, EventArgs e)

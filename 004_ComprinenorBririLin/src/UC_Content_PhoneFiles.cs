@@ -126,7 +126,7 @@ namespace Com.prinenor.BririLin
             return new List<PhoneFile>();
         }
 
-        private void AddFiles()
+        protected virtual void AddFiles()
         {
             if (!m_Connected)
             {
@@ -268,6 +268,22 @@ namespace Com.prinenor.BririLin
         protected override object[] Row(PhoneFile file)
         {
             return new object[] { false, 3, file.name, Common.Utilitier.GetStorageSize(file.size) };
+        }
+
+        /// <summary>
+        /// 添加视频：在本页上打开添加视频的对话框，确定后上传
+        /// </summary>
+        protected override void AddFiles()
+        {
+            Panel model = new Panel { BackColor = Color.FromArgb(128, Color.Gray) };
+            AddVideoPanle dialog = new AddVideoPanle();
+            dialog.CloseVideoPanle += (s, e) =>
+            {
+                Controls.Remove(model);
+                model.Dispose();
+            };
+            model.Controls.Add(dialog);
+            dialog.ShowMe(this, model);
         }
 
         /// <summary>
