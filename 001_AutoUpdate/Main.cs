@@ -62,13 +62,13 @@ namespace AutoUpdate
         }
 
         /// <summary>
-        /// 等进程退出，10 秒后仍在运行的结束掉
+        /// 等进程退出，10 秒后仍在运行的结束掉（不含自己）
         /// </summary>
         private static void Stop(string processName)
         {
             foreach (Process process in Process.GetProcessesByName(processName))
             {
-                if (!process.WaitForExit(10000))
+                if (process.Id != Process.GetCurrentProcess().Id && !process.WaitForExit(10000))
                 {
                     process.Kill();
                 }

@@ -40,8 +40,32 @@ namespace BririLin.Tests
         public void Paused() { }
     }
 
+    /// <summary>Starts the web stand-in (web-stub.exe) on a fresh site folder, and stops it at the end.</summary>
+    public class WebStandIn : IDisposable
+    {
+        public readonly string Site = Path.Combine(Path.GetTempPath(), "site-" + Path.GetRandomFileName());
+        readonly System.Diagnostics.Process process;
+
+        public WebStandIn()
+        {
+            StartupFiles.Ensure();
+            var start = new System.Diagnostics.ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "web-stub.exe")) { UseShellExecute = false, RedirectStandardOutput = true };
+            start.EnvironmentVariables["WEB_STUB_SITE"] = Site;
+            process = System.Diagnostics.Process.Start(start);
+            process.StandardOutput.ReadLine();
+        }
+
+        public string Reports { get { string f = Path.Combine(Site, "reports.log"); return File.Exists(f) ? File.ReadAllText(f) : ""; } }
+
+        public void Dispose()
+        {
+            process.Kill();
+            Directory.Delete(Site, true);
+        }
+    }
+
     [CollectionDefinition("phone")]
-    public class PhoneCollection : ICollectionFixture<PhoneStandIn> { }
+    public class PhoneCollection : ICollectionFixture<PhoneStandIn>, ICollectionFixture<WebStandIn> { }
 
     [Collection("phone")]
     public class AdbTests

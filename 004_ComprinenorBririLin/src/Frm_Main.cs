@@ -2015,7 +2015,7 @@ namespace Com.prinenor.BririLin
             this.uC_Content_Photo = new UC_Content_Photo();
             this.uC_Content_App = new UC_Content_App();
             this.uC_Content_Book = new UC_Content_Book();
-            this.uC_Content_SacnHome = new UC_ScanHome();
+            this.uC_Content_SacnHome = new UC_Content_SacnHome();
             this.uC_Content_Home = new UC_Content_Home();
             this.uC_Content_Video = new UC_Content_Video();
             this.uC_Content_Contact = new UC_Content_Contact();
@@ -2704,7 +2704,7 @@ namespace Com.prinenor.BririLin
         private UC_Content_Contact uC_Content_Contact;
         private UC_Content_Music uC_Content_Music;
         private UC_TransferTaskView uC_TransferTaskView;
-        private UC_ScanHome uC_Content_SacnHome;
+        private UC_Content_SacnHome uC_Content_SacnHome;
         private Com.prinenor.WinForms.UserControls.UC_Login uC_Login1;
         private Com.prinenor.WinForms.UserControls.UC_PictureButton llb_login;
         private Com.prinenor.WinForms.UserControls.UC_PictureButton llb_logout;

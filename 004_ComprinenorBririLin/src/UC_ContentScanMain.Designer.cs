@@ -276,6 +276,7 @@ namespace Com.prinenor.BririLin
             this.btn_cuttle.Size = new System.Drawing.Size(13, 13);
             this.btn_cuttle.TabIndex = 6;
             this.btn_cuttle.Visible = false;
+            this.btn_cuttle.OnButtonClicked += new System.EventHandler<System.EventArgs>(this.btn_cuttle_OnButtonClicked);
             // 
             // panelApps
             // 
@@ -389,6 +390,7 @@ namespace Com.prinenor.BririLin
             this.btn_develop.Name = "btn_develop";
             this.btn_develop.Size = new System.Drawing.Size(13, 13);
             this.btn_develop.TabIndex = 0;
+            this.btn_develop.OnButtonClicked += new System.EventHandler<System.EventArgs>(this.btn_develop_OnButtonClicked);
             // 
             // pictureBox5
             // 
@@ -779,6 +781,7 @@ namespace Com.prinenor.BririLin
             this.btnRScan.Size = new System.Drawing.Size(63, 17);
             this.btnRScan.TabIndex = 33;
             this.btnRScan.Visible = false;
+            this.btnRScan.OnButtonClicked += new System.EventHandler<System.EventArgs>(this.btnRScan_OnButtonClicked);
             // 
             // panelEx_c
             // 
@@ -825,6 +828,7 @@ namespace Com.prinenor.BririLin
             this.btnRestore.Name = "btnRestore";
             this.btnRestore.Size = new System.Drawing.Size(152, 42);
             this.btnRestore.TabIndex = 13;
+            this.btnRestore.OnButtonClicked += new System.EventHandler<System.EventArgs>(this.btnRestore_OnButtonClicked);
             // 
             // btnCancel
             // 
@@ -838,6 +842,7 @@ namespace Com.prinenor.BririLin
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(48, 17);
             this.btnCancel.TabIndex = 29;
+            this.btnCancel.OnButtonClicked += new System.EventHandler<System.EventArgs>(this.btnCancel_OnButtonClicked);
             // 
             // progressSacn
             // 

@@ -424,7 +424,7 @@ namespace Com.prinenor.BririLin
                                     MsgUpLoad.ScanDownLoadCallBack(strCallUrl, 1,
                                         CurrentDeviceDetailInfo.DeviceNumber,
                                         CurrentDeviceDetailInfo.PhoneDetailInfo.IMSI,
-                                        CurrentDeviceDetailInfo.PhoneDetailInfo.IMSI);
+                                        CurrentDeviceDetailInfo.PhoneDetailInfo.IMEI);
 
 
 
@@ -528,7 +528,7 @@ namespace Com.prinenor.BririLin
                                 foreach (AppDownLoadDetail detail in list)
                                 {
                                     string AppId = CommonFun.GetParamByUrl(detail.callBackUrl, "AppId");
-                                    string AppName = CommonFun.GetParamByUrl(detail.callBackUrl, "AppName");
+                                    string AppName = CommonFun.GetParamByUrl(detail.callBackUrl, "appName");
                                     string packageName = CommonFun.GetParamByUrl(detail.callBackUrl, "packageName");
                                     string appContent = CommonFun.GetParamByUrl(detail.callBackUrl, "appContent");
                                     string versionName = CommonFun.GetParamByUrl(detail.callBackUrl, "versionName");

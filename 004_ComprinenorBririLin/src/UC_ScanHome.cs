@@ -93,7 +93,6 @@ namespace Com.prinenor.BririLin
         public void HideHomeWindow()
         {
             base.Hide();
-            this.btn_DisConnect.OnButtonClicked += new EventHandler<EventArgs>(this.btn_DisConnect_OnButtonClicked);
             this.phoneShowPanel1.ClosePhowShowPanle();
             this.uC_ScanMain1.ClosePhoneScan();
         }

@@ -79,7 +79,7 @@ namespace WebStub
                                                  new JObject { ["stepNum"] = "2", ["stepName"] = "推荐应用", ["stepTime"] = "2" })
                 })
             }.ToString());
-            File.WriteAllText(F("update/UpdateList.xml"), "<AutoUpdater><Url>" + Base + "/update</Url><MainAppExe>BririLin.exe</MainAppExe><Application><Version>2.6.0.0</Version></Application><Files><File Ver=\"2.6.0.0\" Name=\"BririLin.exe\" DestDir=\"\" /></Files></AutoUpdater>\n");
+            File.WriteAllText(F("update/UpdateList.xml"), "<AutoUpdater><Url>" + Base + "/update</Url><MainAppExe>BririLin.exe</MainAppExe><Application><Version>2.6.0.0</Version><KillApps /><StartApps /></Application><Files><File Ver=\"2.6.0.0\" Name=\"BririLin.exe\" DestDir=\"\" /></Files></AutoUpdater>\n");
         }
 
         static IEnumerable<string[]> Lines(string name)
