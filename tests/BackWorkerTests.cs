@@ -11,6 +11,7 @@ namespace BririLin.Tests
         public void PauseHoldsTheWorkAndCancelEndsIt()
         {
             // no UI message loop here: completion must not be posted to a WinForms context left by a control test
+            SynchronizationContext ui = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(null);
             int steps = 0;
             var done = new ManualResetEvent(false);
@@ -43,6 +44,7 @@ namespace BririLin.Tests
             Assert.True(worker.IsCanceled);
             Assert.True(done.WaitOne(5000));
             Assert.True(cancelled);
+            SynchronizationContext.SetSynchronizationContext(ui);
         }
     }
 }

@@ -72,7 +72,12 @@ namespace BririLin.Tests
                 FieldInfo current = typeof(Frm_Main).GetField("current_content_panel", BindingFlags.NonPublic | BindingFlags.Instance);
                 object home = typeof(Frm_Main).GetField("uC_Content_Home", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
                 object welcome = typeof(Frm_Main).GetField("uC_Content_Welcome", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
-                Pump(() => false, 1000);
+                // the start's error box about the background process, which is not part of this source
+                Pump(() => Application.OpenForms.Cast<Form>().Any(f => f.Text == "错误提示"), 5000);
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Text == "错误提示").ToList())
+                {
+                    box.Invoke(new MethodInvoker(box.Close));
+                }
 
                 main.ConnectDevict(new DeviceEx { SerialNumber = PhoneStandIn.Serial, Available = true, IsValid = true });
                 Assert.True(Pump(() => current.GetValue(main) == home), "home page shown");
