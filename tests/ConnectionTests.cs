@@ -92,5 +92,69 @@ namespace BririLin.Tests
                 Assert.False(File.Exists(Path.Combine(phone.Folder, "running", "com.wyq")));
             }
         }
+
+        [Fact]
+        public void FindDebugIsOn_ChoosesThePageByWhatAdbLists()
+        {
+            StartupFiles.Ensure();
+            using (Frm_Main main = new Frm_Main())
+            {
+                main.Show();
+                Pump(() => Application.OpenForms.Cast<Form>().Any(f => f.Text == "错误提示"), 5000);
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Text == "错误提示").ToList())
+                {
+                    box.Invoke(new MethodInvoker(box.Close));
+                }
+                Func<string, object> field = name => typeof(Frm_Main).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+                object welcome = field("uC_Content_Welcome");
+                MethodInfo find = welcome.GetType().GetMethod("FindDebugIsOn", BindingFlags.NonPublic | BindingFlags.Instance);
+                FieldInfo searching = welcome.GetType().GetField("_boolConnect", BindingFlags.NonPublic | BindingFlags.Instance);
+                Func<DeviceEx, Thread> search = device =>
+                {
+                    searching.SetValue(welcome, true);
+                    Thread thread = new Thread(() => find.Invoke(welcome, new object[] { new object[] { false, device } }));
+                    thread.Start();
+                    return thread;
+                };
+
+                // not listed by adb: the driver page, which finds no driver here and goes on to the unknown-device
+                // page; or the USB-debugging tip when the phone was seen on USB
+                Thread t = search(new DeviceEx { SerialNumber = "NOT-LISTED", Available = false });
+                Pump(() => !t.IsAlive);
+                Assert.True(Pump(() => field("current_content_panel") == field("uC_UpLoadDevice")), "unknown-device page shown");
+                t = search(new DeviceEx { SerialNumber = "NOT-LISTED", Available = true });
+                Pump(() => !t.IsAlive);
+                Assert.Same(field("uC_UsbDubugPage"), field("current_content_panel"));
+
+                // listed offline: the offline dialog
+                string props = Path.Combine(phone.Folder, "device.properties");
+                string saved = File.ReadAllText(props);
+                try
+                {
+                    File.WriteAllText(props, saved.Replace("state=device", "state=offline"));
+                    // the dialog is modal on the UI thread: a timer inside its loop sees it and closes it
+                    bool shown = false;
+                    System.Windows.Forms.Timer close = new System.Windows.Forms.Timer { Interval = 200 };
+                    close.Tick += (s, e) => { if (ConnTipForm.Instance.Visible) { shown = true; ConnTipForm.Instance.CloseFrom(); } };
+                    close.Start();
+                    t = search(new DeviceEx { SerialNumber = PhoneStandIn.Serial });
+                    Pump(() => !t.IsAlive);
+                    close.Dispose();
+                    Assert.True(shown, "offline dialog shown");
+                }
+                finally
+                {
+                    File.WriteAllText(props, saved);
+                }
+
+                // listed and online: connecting
+                t = search(new DeviceEx { SerialNumber = PhoneStandIn.Serial });
+                Pump(() => !t.IsAlive);
+                Assert.Same(field("uC_LoadPage"), field("current_content_panel"));
+                Assert.True(Pump(() => field("current_content_panel") == field("uC_Content_Home")), "home page shown");
+                main.AsynDisConnectDevice();
+                Pump(() => field("current_content_panel") == welcome);
+            }
+        }
     }
 }

@@ -152,5 +152,33 @@ namespace BririLin.Tests
                 File.WriteAllText(Path.Combine(web.Site, "update", "UpdateList.xml"), string.Format(list, "2.6.0.0"));
             }
         }
+
+        [Fact]
+        public void DownloadTask_InstallsTheAppAndCallsBack_OrFailsWithItsError()
+        {
+            StartupFiles.Ensure();
+            CurrentDeviceDetailInfo.DeviceNumber = PhoneStandIn.Serial;
+            CurrentDeviceDetailInfo.PhoneDetailInfo = new Communication.PhoneInfo { Brand = "Stub Phone", IMSI = "460030000000001", IMEI = "860000000000001" };
+            File.Delete(Path.Combine(phone.Folder, "packages", "com.example.weather"));
+            Func<string, Com.prinenor.BririLin.TaskWork> task = appId =>
+            {
+                string query = "AppId=" + appId + "&appName=Weather&packageName=com.example.weather";
+                AppDownLoadDetail detail = new AppDownLoadDetail { downloadUrl = "http://127.0.0.1:8090/download?" + query, callBackUrl = "http://127.0.0.1:8090/callback?" + query };
+                var download = new Com.prinenor.BririLin.UC_DownloadTask<AppDownLoadDetail>(detail, appId, "10001", "com.example.weather", "Weather", 0,
+                    DownLoadNote.InstallSource.应用市场, path => { }, detail.callBackUrl);
+                download.Start();
+                Pump(() => download.TaskStatus == Common.Enmu.EnumTransferTaskStatus.任务完成 || download.TaskStatus == Common.Enmu.EnumTransferTaskStatus.任务失败);
+                return download;
+            };
+
+            Com.prinenor.BririLin.TaskWork installed = task("1002");
+            Assert.Equal(Common.Enmu.EnumTransferTaskStatus.任务完成, installed.TaskStatus);
+            Assert.True(File.Exists(Path.Combine(phone.Folder, "packages", "com.example.weather")));
+            Assert.Contains("/callback?AppId=1002&appName=Weather&packageName=com.example.weather&Status=0", web.Reports);
+
+            Com.prinenor.BririLin.TaskWork missing = task("9999");
+            Assert.Equal(Common.Enmu.EnumTransferTaskStatus.任务失败, missing.TaskStatus);
+            Assert.StartsWith("下载失败", missing.TaskMsg);
+        }
     }
 }

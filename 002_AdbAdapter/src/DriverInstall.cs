@@ -37,7 +37,7 @@ namespace AdbAdapter
                 return false;
             }
 
-            StringBuilder NewInfName = new StringBuilder();
+            StringBuilder NewInfName = new StringBuilder(260);
             Int32 RequiredSize = 0;
             if (DriverNative.SetupCopyOEMInf(path, null, OemSourceMediaType.SPOST_PATH,
                     OemCopyStyle.SP_NON, NewInfName, 260, ref RequiredSize, null) != true)
@@ -53,11 +53,11 @@ namespace AdbAdapter
             }
 
             path = NewInfName.ToString();
-            // The vid argument is passed on as a hardware id; with an empty vid no device is
+            // The device's hardware id is built from vid and pid; with an empty vid no device is
             // updated.
             if (!String.IsNullOrEmpty(vid))
             {
-                validateUsbDriver(path, vid);
+                validateUsbDriver(path, string.Format(@"USB\VID_{0}&PID_{1}", vid, pid));
             }
 
             UpdateDriver();
@@ -143,7 +143,6 @@ namespace AdbAdapter
                                             ref RequiredSize) == true)        //buffer size required
 
                                     {
-                                        PropertyValueBuffer = (IntPtr)(((int)PropertyValueBuffer) | 32);
                                         DriverNative.SetupDiGetDeviceRegistryProperty(ptr,
                                                                 ref devData,
                                                                 1,
@@ -189,8 +188,8 @@ namespace AdbAdapter
         {
             bool needsReboot = false;
 
-            StringBuilder fullInfName = new StringBuilder();
-            StringBuilder lpFilePart= new StringBuilder();
+            StringBuilder fullInfName = new StringBuilder(0x0400);
+            StringBuilder lpFilePart= new StringBuilder(0x0400);
 
             try
             {
