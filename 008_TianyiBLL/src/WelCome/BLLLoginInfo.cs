@@ -93,7 +93,8 @@ namespace TianyiBLL.WelCome
             row["PassWord"] = info.PassWord;
             row["AutoLogin"] = info.AutoLogin;
             row["SavePassword"] = info.SavePassword;
-            row["LastLoginTime"] = info.LastlogingTime == DateTime.MinValue ? DateTime.Now : info.LastlogingTime;
+            // saved at each login: the last login is now
+            row["LastLoginTime"] = DateTime.Now;
             row["UserID"] = info.UserID;
         }
     }
