@@ -25,7 +25,7 @@ namespace BririLin.Tests
         }
 
         /// <summary>Runs the UI thread's messages until the condition holds.</summary>
-        static bool Pump(Func<bool> done, int timeoutMs = 30000)
+        internal static bool Pump(Func<bool> done, int timeoutMs = 30000)
         {
             Stopwatch watch = Stopwatch.StartNew();
             while (!done() && watch.ElapsedMilliseconds < timeoutMs)

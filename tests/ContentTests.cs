@@ -93,19 +93,8 @@ namespace BririLin.Tests
         static bool Finish(TaskWork task)
         {
             task.Start();
-            return Pump(() => task.TaskStatus == Common.Enmu.EnumTransferTaskStatus.Completed || task.TaskStatus == Common.Enmu.EnumTransferTaskStatus.Failed)
+            return ConnectionTests.Pump(() => task.TaskStatus == Common.Enmu.EnumTransferTaskStatus.Completed || task.TaskStatus == Common.Enmu.EnumTransferTaskStatus.Failed)
                 && task.TaskStatus == Common.Enmu.EnumTransferTaskStatus.Completed;
-        }
-
-        static bool Pump(System.Func<bool> done)
-        {
-            System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
-            while (!done() && watch.ElapsedMilliseconds < 20000)
-            {
-                System.Windows.Forms.Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-            return done();
         }
 
         [Fact]

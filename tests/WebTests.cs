@@ -26,17 +26,6 @@ namespace BririLin.Tests
             this.web = web;
         }
 
-        static bool Pump(Func<bool> done)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!done() && watch.ElapsedMilliseconds < 20000)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            return done();
-        }
-
         static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
@@ -49,7 +38,7 @@ namespace BririLin.Tests
             Label message = Field<Label>(login, "lb_msg");
             message.Text = "";
             typeof(UC_Login).GetMethod("Login", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(login, null);
-            Pump(() => message.Text != "" || !login.Visible);
+            ConnectionTests.Pump(() => message.Text != "" || !login.Visible);
             return message.Text;
         }
 
@@ -167,7 +156,7 @@ namespace BririLin.Tests
                 var download = new Com.prinenor.BririLin.UC_DownloadTask<AppDownLoadDetail>(detail, appId, "10001", "com.example.weather", "Weather", 0,
                     DownLoadNote.InstallSource.应用市场, path => { }, detail.callBackUrl);
                 download.Start();
-                Pump(() => download.TaskStatus == Common.Enmu.EnumTransferTaskStatus.任务完成 || download.TaskStatus == Common.Enmu.EnumTransferTaskStatus.任务失败);
+                ConnectionTests.Pump(() => download.TaskStatus == Common.Enmu.EnumTransferTaskStatus.任务完成 || download.TaskStatus == Common.Enmu.EnumTransferTaskStatus.任务失败);
                 return download;
             };
 
