@@ -76,7 +76,9 @@ namespace TianyiBLL
             {
                 CallBack(1);
                 worker.ReportProgress(0, "正在下载");
-                m_Http = new HttpDownLoad(url, Config.GetObj.AppLib, Utilitier.Replace(Path.GetFileName(new Uri(url).AbsolutePath)));
+                // the file is named after the address when it names a file, else after the server's answer
+                string name = Path.GetFileName(new Uri(url).AbsolutePath);
+                m_Http = new HttpDownLoad(url, Config.GetObj.AppLib, Path.HasExtension(name) ? Utilitier.Replace(name) : "");
                 m_Http.ProgressChangedWork = delegate(int percent)
                 {
                     arguments.ManualReset.WaitOne();
