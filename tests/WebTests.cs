@@ -69,6 +69,9 @@ namespace BririLin.Tests
             Assert.Equal("10001", saved.UserID);
             Assert.True(saved.AutoLogin);
             Assert.Equal("test", new BLLLoginInfo().GetLoginInfo().Tables[0].Rows[0]["LoginName"]);
+            // logout as the main window does it: "2" for the user who is signed in
+            Assert.Equal("2", Common.LoginHelper.LoginOut(Common.Config.GetObj.UrlLogOff));
+            Common.SystemInfo.LoginInfo = "";
         }
 
         [Fact]
