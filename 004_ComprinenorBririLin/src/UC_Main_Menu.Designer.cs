@@ -143,7 +143,7 @@ namespace Com.prinenor.BririLin
             // UC_Main_Menu
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.Transparent;
             this.Controls.Add(this.menu_music);
             this.Controls.Add(this.menu_contact);
