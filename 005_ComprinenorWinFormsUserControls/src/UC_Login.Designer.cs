@@ -119,7 +119,7 @@ namespace Com.prinenor.WinForms.UserControls
             // UC_Login
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.Transparent;
             this.BackgroundImage = global::Com.prinenor.WinForms.UserControls.Properties.Resources.loginbackground;
             this.Controls.Add(this.uc_pbxcanel);
