@@ -198,7 +198,8 @@ namespace Com.prinenor.BririLin
 
         protected UC_Content_GridFiles(string kind, string filter, HDataViewManager manager, params string[] titles) : base(kind, filter)
         {
-            hGrid = new HGridBase { Dock = DockStyle.Fill, BackColor = Color.White };
+            // set up as the music page's grid
+            hGrid = new HGridBase { Dock = DockStyle.Fill, BackColor = Color.White, HGColumnHeaderHeight = 24, HGRowHeaderVisible = false, RowsPerPage = 0, HGEmptyMessage = "" };
             List<HColumnHeader> headers = new List<HColumnHeader>();
             for (int i = 0; i < titles.Length; i++)
             {
