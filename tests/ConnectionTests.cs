@@ -156,5 +156,26 @@ namespace BririLin.Tests
                 Pump(() => field("current_content_panel") == welcome);
             }
         }
+
+        [Fact]
+        public void CloseChoice_IsSavedAndReadByTheNextWindow()
+        {
+            StartupFiles.Ensure();
+            Func<Frm_Main, string> motion = m => (string)typeof(Frm_Main).GetField("m_ColoseMotion", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(m);
+            using (Frm_Main main = new Frm_Main())
+            {
+                typeof(Frm_Main).GetMethod("CloseChoice_CheckExit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
+                Assert.Equal("close", motion(main));
+            }
+            AutoUpdate.XmlController saved = new AutoUpdate.XmlController();
+            Assert.True(saved.Load(StartupFiles.Config("XMLSYSConfig.cfg"), true));
+            Assert.Equal("close", saved.GetInnerText("root/RememberCloseChoice", ""));
+            using (Frm_Main next = new Frm_Main())
+            {
+                Assert.Equal("close", motion(next));
+                typeof(Frm_Main).GetMethod("CloseChoice_CheckMinimize", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(next, null);
+                Assert.Equal("min", motion(next));
+            }
+        }
     }
 }
