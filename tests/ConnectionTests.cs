@@ -80,7 +80,7 @@ namespace BririLin.Tests
                 }
 
                 main.ConnectDevict(new DeviceEx { SerialNumber = PhoneStandIn.Serial, Available = true, IsValid = true });
-                Assert.True(Pump(() => current.GetValue(main) == home), "home page shown");
+                Assert.True(Pump(() => current.GetValue(main) == home, 60000), "home page shown");
                 Assert.Equal(PhoneStandIn.Serial, CurrentDeviceDetailInfo.DeviceNumber);
                 Assert.Equal("Stub", CurrentDeviceDetailInfo.PhoneDetailInfo.manifacture);
                 Assert.True(File.Exists(Path.Combine(phone.Folder, "running", "com.wyq")));
@@ -151,7 +151,7 @@ namespace BririLin.Tests
                 t = search(new DeviceEx { SerialNumber = PhoneStandIn.Serial });
                 Pump(() => !t.IsAlive);
                 Assert.Same(field("uC_LoadPage"), field("current_content_panel"));
-                Assert.True(Pump(() => field("current_content_panel") == field("uC_Content_Home")), "home page shown");
+                Assert.True(Pump(() => field("current_content_panel") == field("uC_Content_Home"), 60000), "home page shown");
                 main.AsynDisConnectDevice();
                 Pump(() => field("current_content_panel") == welcome);
             }

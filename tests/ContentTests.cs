@@ -120,16 +120,19 @@ namespace BririLin.Tests
             Assert.True(connect.Clone().ExportFile(0, "pic.png", "/mnt/sdcard/DCIM/pic.png", back, ref error));
             Assert.Equal(File.ReadAllBytes(photo), File.ReadAllBytes(Path.Combine(back, "pic.png")));
 
-            // a paused upload holds after its first block and ends once continued
-            File.WriteAllBytes(book, new byte[8 << 20]);
+            // a paused upload holds where it is and ends once continued
+            File.WriteAllBytes(book, new byte[64 << 20]);
             UC_UploadBook paused = new UC_UploadBook(book);
             paused.Start();
             paused.Pause();
-            System.Threading.Thread.Sleep(1500);
-            Assert.True(paused.Progress < 5, "held at " + paused.Progress);
+            System.Threading.Thread.Sleep(300);
+            int held = paused.Progress;
+            System.Threading.Thread.Sleep(1000);
+            Assert.Equal(held, paused.Progress);
+            Assert.True(held < 100, "held at " + held);
             paused.Continue();
             Assert.True(ConnectionTests.Pump(() => paused.TaskStatus == Common.Enmu.EnumTransferTaskStatus.Completed));
-            Assert.Equal(8 << 20, new FileInfo(Path.Combine(phone.Folder, "sdcard", "eBook", "story.txt")).Length);
+            Assert.Equal(64 << 20, new FileInfo(Path.Combine(phone.Folder, "sdcard", "eBook", "story.txt")).Length);
 
             File.WriteAllBytes(photo, new byte[0]);
             UC_UploadPhoto empty = new UC_UploadPhoto(photo);

@@ -26,10 +26,6 @@ namespace Com.prinenor.BririLin
         private BackWorker m_LoadWorker;
         private bool m_Loading;
 
-        public UC_Content_PhoneFiles() : this("", "")
-        {
-        }
-
         protected UC_Content_PhoneFiles(string kind, string filter)
         {
             m_Kind = kind;
@@ -191,10 +187,6 @@ namespace Com.prinenor.BririLin
     {
         protected HGridBase hGrid;
         private List<PhoneFile> m_Files = new List<PhoneFile>();
-
-        public UC_Content_GridFiles() : this("", "", new HDataViewManager())
-        {
-        }
 
         protected UC_Content_GridFiles(string kind, string filter, HDataViewManager manager, params string[] titles) : base(kind, filter)
         {
