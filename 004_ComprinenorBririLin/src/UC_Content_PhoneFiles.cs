@@ -23,7 +23,6 @@ namespace Com.prinenor.BririLin
         private readonly string m_Filter;
         private bool m_Connected;
         private bool m_Reflash = true;
-        private BackWorker m_LoadWorker;
         private bool m_Loading;
 
         protected UC_Content_PhoneFiles(string kind, string filter)
@@ -90,7 +89,7 @@ namespace Com.prinenor.BririLin
             }
             m_Reflash = false;
             m_Loading = true;
-            m_LoadWorker = new BackWorker(null, (s, e) =>
+            BackWorker loadWorker = new BackWorker(null, (s, e) =>
             {
                 string info;
                 BLLAdb.GetInstance().OpenPipe(CurrentDeviceDetailInfo.DeviceNumber, "10328", "5021", out info);
@@ -103,7 +102,7 @@ namespace Com.prinenor.BririLin
                     ShowFiles((e.Result as List<PhoneFile>) ?? new List<PhoneFile>());
                 }
             });
-            m_LoadWorker.Start();
+            loadWorker.Start();
         }
 
         /// <summary>

@@ -12,7 +12,6 @@ namespace Com.prinenor.WinForms.UserControls
     {
         private PictureBox pb_Screen;
         private Control m_Owner;
-        private bool m_Playing;
 
         public FormFullScreen()
         {
@@ -37,7 +36,6 @@ namespace Com.prinenor.WinForms.UserControls
         public void Init(Control owner, bool playing, Image image)
         {
             m_Owner = owner;
-            m_Playing = playing;
             int height = Screen.PrimaryScreen.WorkingArea.Height - 40;
             if (image != null && image.Height > 0)
             {
@@ -61,11 +59,11 @@ namespace Com.prinenor.WinForms.UserControls
         {
             if (m_Owner is PhoneShowPanel)
             {
-                m_Playing = ((PhoneShowPanel)m_Owner).PlayStop();
+                ((PhoneShowPanel)m_Owner).PlayStop();
             }
             else if (m_Owner is PhoneShowPanelNew)
             {
-                m_Playing = ((PhoneShowPanelNew)m_Owner).PlayStop();
+                ((PhoneShowPanelNew)m_Owner).PlayStop();
             }
         }
 

@@ -124,7 +124,8 @@ namespace AdbStub
             string folder = Path.Combine(Phone.SdCard, Folders[kind]);
             Directory.CreateDirectory(folder);
             string target = Path.Combine(folder, name);
-            long free = (long)PhoneInfo()["sd_rom"] - (long)PhoneInfo()["use_sd_rom"];
+            JObject info = PhoneInfo();
+            long free = (long)info["sd_rom"] - (long)info["use_sd_rom"];
             using (Stream file = length > free ? Stream.Null : (Stream)File.Create(target))
             {
                 byte[] buffer = new byte[64 * 1024];

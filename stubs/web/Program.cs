@@ -136,8 +136,8 @@ namespace WebStub
                     Text(context, user == null ? "" : string.Format("provinceId={0}&cityId={1}&areaId={2}&hallId={3}", user[3], user[4], user[5], user[6]));
                     return;
                 case "/tianyiapps":
-                    Json(context, new JArray(Lines("push.txt").Where(p => user != null && p[0] == user[2]).Select(p => App(p[1])).Where(a => a != null)
-                        .Select(a => Detail(a, Lines("push.txt").First(p => p[1] == a["AppId"])[2]))));
+                    Json(context, new JArray(Lines("push.txt").Where(p => user != null && p[0] == user[2])
+                        .Select(p => new { app = App(p[1]), source = p[2] }).Where(x => x.app != null).Select(x => Detail(x.app, x.source))));
                     return;
                 case "/yunguanapps":
                     string[] hall = Lines("yunguan.txt").FirstOrDefault(h => h[0] == q["provinceId"] && h[1] == q["cityId"] && h[2] == q["areaId"] && h[3] == q["hallId"]);
