@@ -157,6 +157,39 @@ namespace BririLin.Tests
                 }
             }
         }
+
+        [Fact]
+        public void HomePreview_RefreshDrawsTheNewScreen()
+        {
+            string file = Path.Combine(phone.Folder, "screen.png");
+            byte[] saved = File.ReadAllBytes(file);
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var panel = new Com.prinenor.WinForms.UserControls.PhoneShowPanel();
+                form.Controls.Add(panel);
+                form.Show();
+                var preview = (Com.prinenor.WinForms.UserControls.PhoneShowControl)panel.Controls.Find("pscPhone", true)[0];
+                int drawn = 0;
+                preview.Paint += (s, e) => drawn = preview.PhoneScreenImg == null ? 0 : ((Bitmap)preview.PhoneScreenImg).GetPixel(5, 5).ToArgb() & 0xFFFFFF;
+                panel.SerialNUM = PhoneStandIn.Serial;
+                Assert.True(ConnectionTests.Pump(() => drawn != 0), "first frame drawn");
+                try
+                {
+                    using (var red = new Bitmap(Image.FromStream(new MemoryStream(saved))))
+                    {
+                        using (Graphics g = Graphics.FromImage(red)) g.Clear(Color.Red);
+                        red.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+                    }
+                    var refresh = panel.Controls.Find("BtRefesh", true)[0];
+                    typeof(System.Windows.Forms.Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(refresh, new object[] { EventArgs.Empty });
+                    Assert.True(ConnectionTests.Pump(() => drawn == 0xFF0000, 10000), "new frame drawn");
+                }
+                finally
+                {
+                    File.WriteAllBytes(file, saved);
+                }
+            }
+        }
     }
 }
 

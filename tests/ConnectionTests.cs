@@ -72,12 +72,8 @@ namespace BririLin.Tests
                 FieldInfo current = typeof(Frm_Main).GetField("current_content_panel", BindingFlags.NonPublic | BindingFlags.Instance);
                 object home = typeof(Frm_Main).GetField("uC_Content_Home", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
                 object welcome = typeof(Frm_Main).GetField("uC_Content_Welcome", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
-                // the start's error box about the background process, which is not part of this source
-                Pump(() => Application.OpenForms.Cast<Form>().Any(f => f.Text == "错误提示"), 5000);
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Text == "错误提示").ToList())
-                {
-                    box.Invoke(new MethodInvoker(box.Close));
-                }
+                // the background process (its stand-in) starts, so no error box
+                Assert.False(Pump(() => Application.OpenForms.Cast<Form>().Any(f => f.Text == "错误提示"), 3000), "error box at start");
 
                 main.ConnectDevict(new DeviceEx { SerialNumber = PhoneStandIn.Serial, Available = true, IsValid = true });
                 Assert.True(Pump(() => current.GetValue(main) == home, 60000), "home page shown");
@@ -100,11 +96,6 @@ namespace BririLin.Tests
             using (Frm_Main main = new Frm_Main())
             {
                 main.Show();
-                Pump(() => Application.OpenForms.Cast<Form>().Any(f => f.Text == "错误提示"), 5000);
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Text == "错误提示").ToList())
-                {
-                    box.Invoke(new MethodInvoker(box.Close));
-                }
                 Func<string, object> field = name => typeof(Frm_Main).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
                 object welcome = field("uC_Content_Welcome");
                 MethodInfo find = welcome.GetType().GetMethod("FindDebugIsOn", BindingFlags.NonPublic | BindingFlags.Instance);

@@ -106,7 +106,10 @@ namespace BririLin.Tests
             File.WriteAllBytes(video, new byte[300000]);
             File.WriteAllText(book, "once upon a time");
 
-            Assert.True(Finish(new UC_UploadPhoto(photo)));
+            UC_UploadPhoto photoTask = new UC_UploadPhoto(photo);
+            Assert.True(Finish(photoTask));
+            // the transfer list's "打开" on a finished upload shows its folder (explorer.exe, the stand-in here)
+            photoTask.Open();
             Assert.True(Finish(new UC_UploadVideo(video)));
             Assert.True(Finish(new UC_UploadBook(book)));
             SortConnectPhone connect = CurrentDeviceDetailInfo.ShortConect;

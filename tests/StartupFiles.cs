@@ -6,9 +6,9 @@ namespace BririLin.Tests
 {
     /// <summary>
     /// The program reads its settings from Application.StartupPath\Config. Under dotnet test that is the test host's
-    /// folder, not the output folder, so the shipped settings are copied there before a test reads them. The test
-    /// domain's base directory also lacks the trailing separator the program's paths (BaseDirectory + "adb-410.exe")
-    /// expect, so it is given one.
+    /// folder, not the output folder, so the shipped settings and the files the program installs or starts from there
+    /// are copied there before a test reads them. The test domain's base directory also lacks the trailing separator
+    /// the program's paths (BaseDirectory + "adb-410.exe") expect, so it is given one.
     /// </summary>
     public static class StartupFiles
     {
@@ -30,7 +30,10 @@ namespace BririLin.Tests
                 {
                     File.Copy(file, Path.Combine(to, Path.GetFileName(file)), true);
                 }
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "mobileAssistant.apk"), Path.Combine(Application.StartupPath, "mobileAssistant.apk"), true);
+                foreach (string file in new[] { "mobileAssistant.apk", "TYMobileDevice.exe" })
+                {
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), Path.Combine(Application.StartupPath, file), true);
+                }
             }
         }
 

@@ -72,6 +72,8 @@ namespace BririLin.Tests
             // logout as the main window does it: "2" for the user who is signed in
             Assert.Equal("2", Common.LoginHelper.LoginOut(Common.Config.GetObj.UrlLogOff));
             Common.SystemInfo.LoginInfo = "";
+            // no auto sign-in left behind: the next main window would sign in and may show the scan face on connect
+            File.Delete(Path.Combine(TianyiDAL.LocalStore.DataFolder, "LoginInfo.xml"));
         }
 
         [Fact]

@@ -56,11 +56,9 @@ namespace Com.prinenor.WinForms.UserControls
             }
             set 
             {
-                if (m_PhoneScreenImg != value)
-                {
-                    m_PhoneScreenImg = value;
-                    this.Refresh();
-                }
+                // 同一连接的每一帧都是同一张位图，所以每次设置都重绘
+                m_PhoneScreenImg = value;
+                this.Refresh();
             }
         }
 
