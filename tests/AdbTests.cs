@@ -180,8 +180,7 @@ namespace BririLin.Tests
                         using (Graphics g = Graphics.FromImage(red)) g.Clear(Color.Red);
                         red.Save(file, System.Drawing.Imaging.ImageFormat.Png);
                     }
-                    var refresh = panel.Controls.Find("BtRefesh", true)[0];
-                    typeof(System.Windows.Forms.Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(refresh, new object[] { EventArgs.Empty });
+                    ControlsTests.Click(panel.Controls.Find("BtRefesh", true)[0]);
                     Assert.True(ConnectionTests.Pump(() => drawn == 0xFF0000, 10000), "new frame drawn");
                 }
                 finally

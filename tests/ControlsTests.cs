@@ -33,7 +33,7 @@ namespace BririLin.Tests
             }
         }
 
-        static void Click(Control control)
+        internal static void Click(Control control)
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
         }
