@@ -19,6 +19,8 @@ namespace BririLin.Tests
         readonly string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         int cutAfter = -1;
         int slowAfter = -1;
+        bool chunked;
+        string disposition;
 
         public HttpDownLoadTests()
         {
@@ -47,7 +49,9 @@ namespace BririLin.Tests
                         ctx.Response.StatusCode = 206;
                         ctx.Response.AddHeader("Content-Range", string.Format("bytes {0}-{1}/{2}", start, content.Length - 1, content.Length));
                     }
-                    ctx.Response.ContentLength64 = content.Length - start;
+                    if (chunked) ctx.Response.SendChunked = true;
+                    else ctx.Response.ContentLength64 = content.Length - start;
+                    if (disposition != null) ctx.Response.AddHeader("Content-Disposition", disposition);
                     try
                     {
                         Stream o = ctx.Response.OutputStream;
@@ -88,6 +92,17 @@ namespace BririLin.Tests
             Assert.Equal(content, File.ReadAllBytes(Path.Combine(dir, "app.apk")));
             Assert.False(File.Exists(Path.Combine(dir, "app.apk.tmp")));
             Assert.Equal(80, lastProgress);
+        }
+
+        [Fact]
+        public void ReplyWithoutLength_IsReadWhole_AndAQuotedFileNameKeepsTheName()
+        {
+            chunked = true;
+            disposition = "attachment; filename=\"app.apk\"";
+            new HttpDownLoad(url, dir, "app.apk").DownloadFile();
+            Assert.Equal(content, File.ReadAllBytes(Path.Combine(dir, "app.apk")));
+            // the update list is read the same way
+            Assert.NotEqual("", new AutoUpdate.AppUpdater().DownAutoUpdateFile(url));
         }
 
         [Fact]

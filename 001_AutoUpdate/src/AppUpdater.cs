@@ -86,7 +86,7 @@ namespace AutoUpdate
                 req.Timeout = 30000;
                 WebResponse res = req.GetResponse();
 
-                if (res.ContentLength > 0)
+                if (res.ContentLength != 0)
                 {
                     using (StreamReader reader = new StreamReader(res.GetResponseStream()))
                     {

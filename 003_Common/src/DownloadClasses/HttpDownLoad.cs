@@ -57,10 +57,11 @@ namespace Common.DownloadClasses
                 {
                     return null;
                 }
-                Match match = Regex.Match(cd, ".*filename=(.*)");
+                Match match = Regex.Match(cd, ".*filename=\"?([^\";]*)");
                 if (match.Success)
                 {
-                    return match.Groups[1].Value;
+                    // 只取文件名本身，去掉引号和目录部分，文件只保存在SavePath下
+                    return Path.GetFileName(match.Groups[1].Value.Replace('\\', '/'));
                 }
             }
             catch { }
@@ -119,7 +120,8 @@ namespace Common.DownloadClasses
                 }
                 string tmpFilePath = string.Format("{0}.tmp", filePath);
                 fs = new FileStream(tmpFilePath, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None);
-                if (total > fs.Length)
+                // 没有长度（如分块传输）时同样下载，读到结束为止
+                if (total > fs.Length || total == -100)
                 {
                     int startPos = 0;
                     if (fs.Length <= Int32.MaxValue)
