@@ -89,6 +89,18 @@ namespace BririLin.Tests
         {
             Assert.True(adb.AppIsExist(PhoneStandIn.Serial, "com.android.settings"));
             Assert.False(adb.AppIsExist(PhoneStandIn.Serial, "com.example.none"));
+
+            // a phone with many apps: the list is longer than a pipe holds
+            string[] many = Enumerable.Range(0, 2500).Select(i => Path.Combine(phone.Folder, "packages", "com.example.many" + i)).ToArray();
+            foreach (string file in many) File.WriteAllText(file, "");
+            try
+            {
+                Assert.True(adb.AppIsExist(PhoneStandIn.Serial, "com.example.many"));
+            }
+            finally
+            {
+                foreach (string file in many) File.Delete(file);
+            }
         }
 
         [Fact]
@@ -148,7 +160,7 @@ namespace BririLin.Tests
             Assert.True(screen.SetDevice(PhoneStandIn.Serial));
             using (var expected = new Bitmap(Path.Combine(phone.Folder, "screen.png")))
             {
-                for (int frame = 0; frame < 2; frame++)
+                for (int frame = 0; frame < 3; frame++)
                 {
                     var image = (Bitmap)screen.GetScreen();
                     Assert.NotNull(image);
@@ -206,6 +218,19 @@ namespace BririLin.Tests
             Assert.Equal(480 * 800 * 2, image.size);
             Assert.Equal(480, image.width);
             Assert.Equal(800, image.height);
+        }
+
+        [Fact]
+        public void GetLittleInt_ReversesTheBytesOfAnyValue()
+        {
+            Assert.Equal(0x01000080, ScreenSyncUtility.GetLittleInt(unchecked((int)0x80000001)));
+        }
+
+        [Fact]
+        public void Devices_EqualAsEqualsSays_FindEachOtherInASet()
+        {
+            var set = new System.Collections.Generic.HashSet<Device> { new Device { Vid = "18D1", SerialNumber = "S1", Product = "Phone" } };
+            Assert.Contains(new Device { Vid = "18D1", SerialNumber = "S1", Product = "Phone 2" }, set);
         }
     }
 }

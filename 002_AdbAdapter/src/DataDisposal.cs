@@ -535,32 +535,36 @@ namespace AdbAdapter
                 }
                 int num = 0;
                 string str = "";
-                // Output is read only after the process exits. On timeout the method returns the
-                // text "command timeout" rather than null, so callers that only check for null
-                // treat it as ordinary output.
+                // Both pipes are drained while the process runs, so a long output cannot fill a
+                // pipe and hold the process; the lines are taken from the drained text once it
+                // exits. On timeout the method returns the text "command timeout" rather than
+                // null, so callers that only check for null treat it as ordinary output.
+                System.Threading.Tasks.Task<string> output = process.StandardOutput.ReadToEndAsync();
+                System.Threading.Tasks.Task<string> error = process.StandardError.ReadToEndAsync();
                 if (process.WaitForExit(timeoutMilisecond))
                 {
+                    StringReader reader = new StringReader(output.Result);
                     do
                     {
                         // A negative Peek means stdout is drained. ReadToEnd then runs only when
                         // no line was collected.
-                        if (process.StandardOutput.Peek() < 0)
+                        if (reader.Peek() < 0)
                         {
                             if (string.IsNullOrEmpty(str))
                             {
-                                str = process.StandardOutput.ReadToEnd();
+                                str = reader.ReadToEnd();
                             }
                             break;
                         }
                         // Each line gets "\r\n" appended, so non-empty output is never the empty
                         // string. KillApp relies on that emptiness to detect success.
-                        str = str + process.StandardOutput.ReadLine() + "\r\n";
+                        str = str + reader.ReadLine() + "\r\n";
                         num++;
                     }
                     while (num <= 100);
                     if (string.IsNullOrEmpty(str))
                     {
-                        str = process.StandardError.ReadToEnd();
+                        str = error.Result;
                     }
                     process.Close();
                     return str;
@@ -648,7 +652,7 @@ namespace AdbAdapter
         /// </summary>
         public static int GetLittleInt(int big)
         {
-            int num = big >> 0x18;
+            int num = (big >> 0x18) & 0xff;
             int num2 = (big >> 0x10) & 0xff;
             int num3 = (big >> 8) & 0xff;
             int num4 = big & 0xff;

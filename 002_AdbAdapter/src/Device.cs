@@ -26,5 +26,13 @@ namespace AdbAdapter
 			else
 				return false;
 		}
+
+		/// <summary>
+		/// Built from the same fields as Equals, so equal devices hash alike.
+		/// </summary>
+		public override int GetHashCode()
+		{
+			return string.Format("{0}|{1}|{2}", Pid, Vid, SerialNumber).GetHashCode();
+		}
 	}
 }

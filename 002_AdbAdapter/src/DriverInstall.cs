@@ -99,7 +99,7 @@ namespace AdbAdapter
             {
                 // Flag 4 asks only for devices that are present; -1 is the invalid handle value.
                 IntPtr ptr = DriverNative.SetupDiGetClassDevs(0, "USB",IntPtr.Zero,4);
-                if(ptr.ToInt32() != -1)
+                if(ptr.ToInt64() != -1)
                 {
                     IntPtr PropertyValueBuffer = Marshal.AllocHGlobal(BufferSize);
                     DriverNative.SP_DEVINFO_DATA devData;

@@ -235,7 +235,7 @@ namespace AdbAdapter
 
             replyStatus = new byte[4];
             // The 4-byte status is checked against success before any image data is read.
-            if (readQueryData(replyStatus, out packetSize) == false && packetSize < 4)
+            if (readQueryData(replyStatus, out packetSize) == false || packetSize < 4)
             {
                 this.lastErrorCode = 2007;
                 return null;
@@ -281,6 +281,13 @@ namespace AdbAdapter
             else
             {
                 if (readQueryData(replyStatus, out packetSize) == false)
+                {
+                    return null;
+                }
+                // Every frame carries its header again; it was parsed with the first frame, so
+                // the rest of it is read past here.
+                byte[] header = new byte[ScreenSyncUtility.GetHeaderSize(ScreenSyncUtility.GetBigInt(replyStatus, 0))];
+                if (_readData(header, header.Length) == false)
                 {
                     return null;
                 }
@@ -359,8 +366,18 @@ namespace AdbAdapter
             mHeaderRead = false;
             mConnected = false;
 
-            // close the socket
-            clientSocket.Shutdown(SocketShutdown.Both);
+            // close the socket; a connection already reset, or none made yet, has nothing to shut down
+            if (clientSocket == null)
+            {
+                return;
+            }
+            try
+            {
+                clientSocket.Shutdown(SocketShutdown.Both);
+            }
+            catch (SocketException)
+            {
+            }
             clientSocket.Close();
         }
 

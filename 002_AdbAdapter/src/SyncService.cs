@@ -212,7 +212,9 @@ namespace AdbAdapter
                     output.Close();
                     output = null;
                 }
-                if (cleanFile)
+                // A file that could not be created, e.g. in a folder that does not exist, has
+                // nothing to delete.
+                if (cleanFile && File.Exists(localPath))
                 {
                     File.Delete(localPath);
                 }
@@ -249,6 +251,10 @@ namespace AdbAdapter
             catch
             {
                 lastErrorCode = 5006;
+                if (input != null)
+                {
+                    input.Close();
+                }
                 return false;
             }
 

@@ -327,7 +327,6 @@ namespace AdbStub
                 {
                     NetworkStream s = client.GetStream();
                     bool onDevice = false;
-                    bool headerSent = false;
                     while (true)
                     {
                         string request = ReadString(s);
@@ -387,8 +386,7 @@ namespace AdbStub
                         }
                         else if (onDevice && request == "framebuffer:")
                         {
-                            Framebuffer(s, !headerSent);
-                            headerSent = true;
+                            Framebuffer(s);
                         }
                         else
                         {
@@ -403,21 +401,16 @@ namespace AdbStub
         }
 
         /// <summary>
-        /// Sends the screen picture as 32-bit RGBA. The first frame on a connection carries the version and the
-        /// 48-byte header; later frames on the same connection carry the version only (the client keeps the header).
+        /// Sends the screen picture as 32-bit RGBA: every frame carries the version and the 48-byte header.
         /// After the header the client sends one byte, then the pixels follow.
         /// </summary>
-        static void Framebuffer(NetworkStream s, bool withHeader)
+        static void Framebuffer(NetworkStream s)
         {
             using (Bitmap bmp = new Bitmap(Path.Combine(Phone.Root, "screen.png")))
             {
                 int w = bmp.Width, h = bmp.Height;
                 Okay(s);
-                List<int> header = new List<int> { 1 };
-                if (withHeader)
-                {
-                    header.AddRange(new[] { 32, w * h * 4, w, h, 0, 8, 16, 8, 8, 8, 24, 8 });
-                }
+                List<int> header = new List<int> { 1, 32, w * h * 4, w, h, 0, 8, 16, 8, 8, 8, 24, 8 };
                 byte[] hb = header.SelectMany(BitConverter.GetBytes).ToArray();
                 s.Write(hb, 0, hb.Length);
                 ReadExactly(s, 1);

@@ -444,9 +444,9 @@ namespace DeviceEnumeration
                 }
                 do
                 {
-                    // A 1024-byte buffer is allocated and freed on every iteration.
+                    // A buffer of 1024 characters is allocated and freed on every iteration.
                     // CM_Get_Device_ID is passed 1024 as its length.
-                    IntPtr buffer = Marshal.AllocHGlobal(1024);
+                    IntPtr buffer = Marshal.AllocHGlobal(1024 * Marshal.SystemDefaultCharSize);
                     if (UsbNative.CM_Get_Device_ID(child, buffer, 1024, 0) == 0)
                     {
                         string childId = Marshal.PtrToStringAuto(buffer);
@@ -467,14 +467,15 @@ namespace DeviceEnumeration
         {
             uint size = 256;
             instanceId = null;
-            IntPtr buffer = Marshal.AllocHGlobal((int)size);
+            // The size is counted in characters, so the buffer holds that many characters.
+            IntPtr buffer = Marshal.AllocHGlobal((int)size * Marshal.SystemDefaultCharSize);
             if (UsbNative.SetupDiGetDeviceInstanceId(deviceInfoSet, ref deviceInfo, buffer, size, out size))
             {
                 instanceId = Marshal.PtrToStringAuto(buffer);
             }
             else if (size > 0)
             {
-                buffer = Marshal.ReAllocHGlobal(buffer, new IntPtr(size));
+                buffer = Marshal.ReAllocHGlobal(buffer, new IntPtr(size * Marshal.SystemDefaultCharSize));
                 if (UsbNative.SetupDiGetDeviceInstanceId(deviceInfoSet, ref deviceInfo, buffer, size, out size))
                 {
                     instanceId = Marshal.PtrToStringAuto(buffer);
