@@ -59,6 +59,12 @@ namespace BririLin.Tests
                 Assert.Equal("登录失败，用户名或密码错误。", TryLogin(login, "test", "wrong"));
                 Assert.Null(loggedIn);
 
+                // signed in without saving the password: none is kept
+                TryLogin(login, "test", "123456");
+                Assert.Equal("", new BLLLoginInfo().GetLoginInfoByName("test").PassWord);
+                login.Show();
+                ConnectionTests.Pump(() => Field<ComboBox>(login, "lb_username").Items.Count > 0);
+
                 Field<CheckBox>(login, "checkBox1").Checked = true;
                 TryLogin(login, "test", "123456");
                 Assert.Equal("10001", loggedIn.UserID);
@@ -68,6 +74,7 @@ namespace BririLin.Tests
             Entity.WelCome.LoginInfo saved = new BLLLoginInfo().GetLoginInfoByName("test");
             Assert.Equal("10001", saved.UserID);
             Assert.True(saved.AutoLogin);
+            Assert.Equal("123456", saved.PassWord);
             Assert.Equal("test", new BLLLoginInfo().GetLoginInfo().Tables[0].Rows[0]["LoginName"]);
             // logout as the main window does it: "2" for the user who is signed in
             Assert.Equal("2", Common.LoginHelper.LoginOut(Common.Config.GetObj.UrlLogOff));

@@ -183,13 +183,10 @@ namespace Com.prinenor.WinForms.UserControls
         /// 构造数据管理对象
         /// </summary>
         /// <param name="container"></param>
-        public HDataViewManager(System.ComponentModel.IContainer container)
+        public HDataViewManager(System.ComponentModel.IContainer container) : this()
         {
-            // This overload does not set the colour, brush, string format or font. They stay null
-            // until assigned through the properties.
+            // The defaults come from the constructor above.
             container.Add(this);
-
-            InitializeComponent();
         }
 
 

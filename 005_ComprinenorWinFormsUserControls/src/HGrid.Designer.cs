@@ -423,6 +423,7 @@ namespace Com.prinenor.WinForms.UserControls
                 if (value == null)
                 {
                     _dataSource = null;
+                    Clear();
                     ShowView();
                     return;
                 }
@@ -579,6 +580,8 @@ namespace Com.prinenor.WinForms.UserControls
             }
             layout_Main.Width = ColumnHeadersWidth;
             layout_Main.ColumnCount = HGColumnHeaders.Length;
+            // 移除的单元格同时释放
+            for (int i = layout_Main.Controls.Count - 1; i >= 0; i--) { layout_Main.Controls[i].Dispose(); }
             layout_Main.Controls.Clear();
             layout_Main.ColumnStyles.Clear();
             layout_Main.RowStyles.Clear();
@@ -689,7 +692,7 @@ namespace Com.prinenor.WinForms.UserControls
                         Boolean insertRowInView = false;
                         int rowCount = layout_Main.RowCount;
                         //如果可以显示全部数据就设置为全部，否则这设置为当前显示行
-                        layout_Main.RowCount = RowsPerPage > DataSource.RowCount ? RowsPerPage : DataSource.RowCount;
+                        layout_Main.RowCount = RowsPerPage > DataSource.RowCount ? DataSource.RowCount : RowsPerPage;
                         layout_Main.SuspendLayout();
                         //显示页面没有全部填满先向下创建
                         if (cellView.RowIndex + 1 < layout_Main.RowCount)
@@ -852,10 +855,12 @@ namespace Com.prinenor.WinForms.UserControls
                 return rowCount;
             }
             FirstRowInView = 0;
+            // 移除的单元格同时释放
+            for (int i = layout_Main.Controls.Count - 1; i >= 0; i--) { layout_Main.Controls[i].Dispose(); }
             layout_Main.Controls.Clear();
             layout_Main.RowStyles.Clear();
             //如果可以显示全部数据就设置为全部，否则这设置为当前显示行
-            layout_Main.RowCount = RowsPerPage > DataSource.RowCount ? RowsPerPage : DataSource.RowCount;
+            layout_Main.RowCount = RowsPerPage > DataSource.RowCount ? DataSource.RowCount : RowsPerPage;
             layout_Main.SuspendLayout();
             int rowsHeight = 0;
             for (int r = FirstRowInView; r < layout_Main.RowCount; r++)
@@ -954,8 +959,7 @@ namespace Com.prinenor.WinForms.UserControls
             ctrl.MouseLeave += new EventHandler(Cell_MouseLeave);
             ctrl.MouseMove += new MouseEventHandler(Cell_MouseMove);
             ctrl.MouseUp += new MouseEventHandler(Cell_MouseUp);
-            ctrl.MouseMove += new MouseEventHandler(Cell_MouseEnter);
-            ctrl.MouseWheel += new MouseEventHandler(Cell_MouseEnter);
+            ctrl.MouseWheel += new MouseEventHandler(Cell_MouseWheel);
 
             foreach (Control item in ctrl.Controls)
             {
@@ -1040,9 +1044,10 @@ namespace Com.prinenor.WinForms.UserControls
         private int GetRowViewPosition(int rowIndex)
         {
             int posi = rowIndex - FirstRowInView - vScrollBar1.Value;
+            // A row scrolled above the view has no slot.
             if (posi < 0)
             {
-                posi = rowIndex - FirstRowInView;
+                posi = -1;
             }
             return posi;
         }
@@ -1152,6 +1157,8 @@ namespace Com.prinenor.WinForms.UserControls
             {
                 DataSource.Clear();
             }
+            // 移除的单元格同时释放
+            for (int i = layout_Main.Controls.Count - 1; i >= 0; i--) { layout_Main.Controls[i].Dispose(); }
             layout_Main.Controls.Clear();
             layout_Main.RowStyles.Clear();
             layout_Main.RowCount = 0;

@@ -242,10 +242,12 @@ namespace Com.prinenor.WinForms.UserControls
             for (int i = 0; i < this.ColumnCount; i++)
                 this._dictColumnData[i].RemoveAt(rowIndex);
 
-            // Only the deleted index leaves the selection; the other stored indices keep their
-            // values.
+            // The deleted index leaves the selection, and the selected rows after it move up one.
             if (this._listSelectedRows.Contains(rowIndex))
                 this._listSelectedRows.Remove(rowIndex);
+            for (int i = 0; i < this._listSelectedRows.Count; i++)
+                if (this._listSelectedRows[i] > rowIndex)
+                    this._listSelectedRows[i]--;
         }
 		/// <summary>
         /// 批量删除不连续的行。
@@ -299,9 +301,8 @@ namespace Com.prinenor.WinForms.UserControls
         /// </summary>
         public void Clear()
         {
-            // This removes the column lists themselves, while ColumnCount keeps its value.
-            // ColumnCount must be set again before rows are added or read.
-            this._dictColumnData.Clear();
+            // Setting ColumnCount again empties every column list and keeps the columns.
+            this.ColumnCount = this._columnCount;
             this._listSelectedRows.Clear();
         }
         #endregion

@@ -68,7 +68,7 @@ namespace Com.prinenor.WinForms.UserControls
         public Point PhoneScreenLocation
         {
             get { return m_PhoneScreenLocation; }
-            set { m_PhoneScreenLocation=value;}
+            set { m_PhoneScreenLocation=value; this.Invalidate(); }
         }
 
         [System.ComponentModel.Description("设置手机屏幕图片大小")]
@@ -77,7 +77,7 @@ namespace Com.prinenor.WinForms.UserControls
         public Size PhoneScreenSize
         {
             get { return m_PhoneScreenSize; }
-            set { m_PhoneScreenSize = value;}
+            set { m_PhoneScreenSize = value; this.Invalidate(); }
         }
 
 

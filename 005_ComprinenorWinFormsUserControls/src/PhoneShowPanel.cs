@@ -277,17 +277,15 @@ namespace Com.prinenor.WinForms.UserControls
                         Image backImg = this.pscPhone.PhoneShellImg;
                         if (backImg != null)
                         {
-                            // This draws onto the shell bitmap itself, the same object pscPhone
-                            // shows, so each screenshot with the shell paints the screen into the
-                            // displayed shell image rather than into a copy.
+                            // The screen is drawn into a copy of the shell, so the shell pscPhone
+                            // shows stays as it is.
+                            backImg = (Image)backImg.Clone();
                             using (Graphics g = Graphics.FromImage(backImg))
                             {
                                 if (g != null)
                                 {
-                                    // The target rectangle is fixed at 20,25 with size 174x274 and
-                                    // does not follow the PhoneScreenLocation or PhoneScreenSize
-                                    // set in SetPIDVID.
-                                    g.DrawImage(phoneimg, new Rectangle(20, 25, 174, 274)
+                                    // The screen goes where pscPhone shows it, as set in SetPIDVID.
+                                    g.DrawImage(phoneimg, new Rectangle(this.pscPhone.PhoneScreenLocation, this.pscPhone.PhoneScreenSize)
                                    , new Rectangle(0, 0, phoneimg.Width, phoneimg.Height), GraphicsUnit.Pixel);
                                     g.Save();
                                 }

@@ -332,20 +332,21 @@ namespace Com.prinenor.WinForms.UserControls
                 Image screenPic = this.PicShowInfo.Image;
                 if (screenPic != null)
                 {
-                    // With the case included, the current frame is scaled into a fixed 174x274 box
-                    // at (20,25) over the case image, whatever the frame's own size. For example,
-                    // a 720x1280 frame is shrunk to 174x274.
+                    // With the case included, the current frame is scaled into the box where
+                    // PicShowInfo shows it, over a copy of the case image, whatever the frame's own
+                    // size. For example, a 720x1280 frame is shrunk to 174x274.
                     if (MItemAllShell.Checked)
                     {
                         Image backImage = this.PanelPhoneBack.BackgroundImage;
                         if (backImage != null)
                         {
+                            backImage = (Image)backImage.Clone();
                             Graphics gPhone = Graphics.FromImage(backImage);
 
                             if (gPhone != null)
                             {
                                 gPhone.DrawImage(screenPic,
-                                    new Rectangle(20, 25, 174, 274),
+                                    this.PicShowInfo.Bounds,
                                     new Rectangle(0, 0, screenPic.Width, screenPic.Height),
                                     GraphicsUnit.Pixel);
                                 gPhone.Save();

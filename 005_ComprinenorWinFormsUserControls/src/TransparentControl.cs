@@ -139,9 +139,16 @@ namespace Com.prinenor.WinForms.UserControls
             {
                 if (value != displayimage)
                 {
+                    // The mask bitmaps are made here for this control alone, so the old one is
+                    // released once the new one is shown.
+                    Image old = displayimage;
                     displayimage = value;
                     // Refresh repaints at once instead of waiting for the next paint cycle.
                     this.Refresh();
+                    if (old != null)
+                    {
+                        old.Dispose();
+                    }
                 }
             }
         }
@@ -207,10 +214,12 @@ namespace Com.prinenor.WinForms.UserControls
             // A fixed 3000x2000 bitmap covers any control up to that size. A new bitmap is built
             // on every call.
             Bitmap bitmap = new Bitmap(3000, 2000);
-            Graphics graphic = Graphics.FromImage(bitmap);
+            using (Graphics graphic = Graphics.FromImage(bitmap))
             // For example, Alpha 128 with black gives a half-transparent black layer.
-            Brush brush = new SolidBrush(Color.FromArgb(Alpha, MaskColor));
-            graphic.FillRectangle(brush, 0, 0, 3000, 2000);
+            using (Brush brush = new SolidBrush(Color.FromArgb(Alpha, MaskColor)))
+            {
+                graphic.FillRectangle(brush, 0, 0, 3000, 2000);
+            }
             this.DisplayImage = bitmap;
         }
 

@@ -121,7 +121,7 @@ namespace Com.prinenor.WinForms.UserControls
                     Entity.WelCome.LoginInfo loginInfo = GetLoginInof(objArr[1]);
                     if (loginInfo != null)
                     {
-                        loginInfo.PassWord=objArr[2];
+                        loginInfo.PassWord=checkBox2.Checked ? objArr[2] : "";
                         loginInfo.AutoLogin=checkBox1.Checked;
                         loginInfo.SavePassword=checkBox2.Checked;
                         loginInfo.UserID=evenArgs.UserID;
@@ -136,7 +136,7 @@ namespace Com.prinenor.WinForms.UserControls
                             loginInfo.LoginInfoID = Guid.NewGuid().ToString();
                         } while (ExistLoginInfoID(loginInfo.LoginInfoID));
                         loginInfo.LoginName=objArr[1];
-                        loginInfo.PassWord=objArr[2];
+                        loginInfo.PassWord=checkBox2.Checked ? objArr[2] : "";
                         loginInfo.AutoLogin=checkBox1.Checked;
                         loginInfo.SavePassword=checkBox2.Checked;
                         loginInfo.UserID=evenArgs.UserID;

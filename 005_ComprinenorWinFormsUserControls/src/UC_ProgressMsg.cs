@@ -127,9 +127,11 @@ namespace Com.prinenor.WinForms.UserControls
         public void ShowMe(Control control)
         {
             // Detaches from the previous parent first, so the overlay sits in one container at a
-            // time.
+            // time; that parent is enabled again, as HideMe does.
             if (null != Parent)
             {
+                Parent.Enabled = true;
+                Parent.Resize -= control_Resize;
                 Parent.Controls.Remove(this);
             }
             if (null != control)
@@ -159,6 +161,7 @@ namespace Com.prinenor.WinForms.UserControls
             }
             // Re-enables the host before removal, because Parent is null afterwards.
             Parent.Enabled = true;
+            Parent.Resize -= control_Resize;
             Parent.Controls.Remove(this);
         }
 

@@ -153,6 +153,8 @@ namespace Com.prinenor.WinForms.UserControls
             format.LineAlignment = StringAlignment.Center;//行的对其方式，垂直
             //在客户绘制本文
             e.Graphics.DrawString(DisplayText, this.Font, m_drawBrush, textRectangle,format);
+            p.Dispose();
+            format.Dispose();
           
         }
 

@@ -22,13 +22,14 @@ namespace Com.prinenor.WinForms.UserControls
         private static WaitForWindowsInstallDriver m_Instance = null; 
         /// <summary>
         /// Created on first access and then reused. CloseMe only hides it, so the same window and
-        /// its cancel state carry over between uses.
+        /// its cancel state carry over between uses; a window that was closed (with its owner, or
+        /// by the user) is made again.
         /// </summary>
         public static WaitForWindowsInstallDriver Instance
         {
             get
             {
-                if (m_Instance == null)
+                if (m_Instance == null || m_Instance.IsDisposed)
                 {
                     m_Instance = new WaitForWindowsInstallDriver(); 
                 }
