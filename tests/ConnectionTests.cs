@@ -117,6 +117,12 @@ namespace BririLin.Tests
                 Pump(() => !t.IsAlive);
                 Assert.Same(field("uC_UsbDubugPage"), field("current_content_panel"));
 
+                // going back from the driver page: its worker ends, and the welcome page stays
+                main.GoToInstallDevices(new DeviceEx { SerialNumber = "NOT-LISTED", Available = false });
+                object install = field("uC_InstallPage");
+                install.GetType().GetMethod("uC_Goback_OnButtonClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(install, new object[] { null, EventArgs.Empty });
+                Assert.False(Pump(() => field("current_content_panel") != welcome, 3000), "left the welcome page for " + ((Control)field("current_content_panel")).Name);
+
                 // listed offline: the offline dialog
                 string props = Path.Combine(phone.Folder, "device.properties");
                 string saved = File.ReadAllText(props);

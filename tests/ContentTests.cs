@@ -63,6 +63,11 @@ namespace BririLin.Tests
             string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
             Assert.True(helper.ExportMusic(pushed.path, dir, p => { }));
             Assert.Equal(File.ReadAllBytes(song), File.ReadAllBytes(Path.Combine(dir, Path.GetFileName(song))));
+            // a push the user cancelled does not cancel the next export
+            string other = Path.Combine(dir, "other.mp3");
+            File.WriteAllBytes(other, new byte[10]);
+            Assert.False(helper.PushMusic(other, p => { }, () => true, () => { }));
+            Assert.True(helper.ExportMusic(pushed.path, dir, pushed.size, p => { }));
 
             Assert.True(helper.DeleteMusic(new DeleteMusicInfo { id = pushed.id, path = pushed.path }));
             Assert.DoesNotContain(helper.GetContactData(), m => m.path == pushed.path);
@@ -72,6 +77,13 @@ namespace BririLin.Tests
             Assert.False(helper.ExportMusic(pushed.path, dir, p => { }));
             Assert.False(File.Exists(Path.Combine(dir, Path.GetFileName(song))));
             Assert.False(helper.PushMusic(song + ".missing", p => { }, () => false, () => { }));
+            // a delete or export that a disconnect cancelled ends quietly
+            UC_Content_Music page = new UC_Content_Music();
+            foreach (string completed in new[] { "DeleteMusicCompleted", "ExportMusicCompleted" })
+            {
+                typeof(UC_Content_Music).GetMethod(completed, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(page, new object[] { null, new System.ComponentModel.RunWorkerCompletedEventArgs(null, null, true) });
+            }
 
             // no free space on the sdcard: the companion app refuses the upload
             string props = Path.Combine(phone.Folder, "device.properties");
@@ -122,6 +134,30 @@ namespace BririLin.Tests
             string back = Directory.CreateDirectory(Path.Combine(dir, "back")).FullName;
             Assert.True(connect.Clone().ExportFile(0, "pic.png", "/mnt/sdcard/DCIM/pic.png", back, ref error));
             Assert.Equal(File.ReadAllBytes(photo), File.ReadAllBytes(Path.Combine(back, "pic.png")));
+            // a photo that cannot be fetched: the error shows, the progress goes
+            using (Frm_Photo_FullScreen full = new Frm_Photo_FullScreen())
+            {
+                full.Show();
+                full.SetImage("none.png", "/mnt/sdcard/DCIM/none.png");
+                Assert.True(ConnectionTests.Pump(() => full.Controls.Find("lb_error", true)[0].Visible));
+                Assert.False(full.Controls.Find("panel_progress", true)[0].Visible);
+            }
+
+            // the photo page: a photo removed and listed again, then the page reloaded
+            using (System.Windows.Forms.Form form = new System.Windows.Forms.Form())
+            {
+                UC_PhotoViewContainer photos = new UC_PhotoViewContainer();
+                form.Controls.Add(photos);
+                form.Show();
+                var list = new Dictionary<string, List<pictureItemInfo>> { { "DCIM", new List<pictureItemInfo> { new pictureItemInfo { path = "/mnt/sdcard/DCIM/pic.png", name = "pic.png" } } } };
+                photos.AddPhotos(list);
+                UC_PhotoView section = (UC_PhotoView)photos.Controls[0];
+                photos.RemovePhoto((UC_PhotoPanel)section.layout_main.Controls[0]);
+                photos.AddPhotos(list);
+                section = (UC_PhotoView)photos.Controls[0];
+                photos.Reset();
+                Assert.True(section.IsDisposed);
+            }
 
             // a paused upload holds where it is and ends once continued
             File.WriteAllBytes(book, new byte[64 << 20]);

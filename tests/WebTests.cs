@@ -121,6 +121,11 @@ namespace BririLin.Tests
             BLLPhoneScanHelper.BlackUpInfo(new System.Collections.Generic.List<AppBlackUpList> { removed });
             Assert.Contains("/blackup?userid=10001&packageName=com.example.adware", web.Reports);
             Assert.Null(BLLPhoneScanHelper.DeleteApp(found.packageName, "10001"));
+
+            // a repair that ends while the phone's details are unknown
+            Com.prinenor.BririLin.UC_ContentScanMain repair = new Com.prinenor.BririLin.UC_ContentScanMain();
+            repair.SetContentValue(PhoneStandIn.Serial, null, null);
+            repair.BtnRestorekComplete();
             Common.SystemInfo.LoginInfo = "";
         }
 
@@ -176,6 +181,15 @@ namespace BririLin.Tests
             Assert.Equal(Common.Enmu.EnumTransferTaskStatus.任务完成, installed.TaskStatus);
             Assert.True(File.Exists(Path.Combine(phone.Folder, "packages", "com.example.weather")));
             Assert.Contains("/callback?AppId=1002&appName=Weather&packageName=com.example.weather&Status=0", web.Reports);
+
+            // every listener hears of the install
+            int told = 0;
+            var done = (Com.prinenor.BririLin.UC_DownloadTask<AppDownLoadDetail>)installed;
+            done.upAppEvent += (s, e) => Interlocked.Increment(ref told);
+            done.upAppEvent += (s, e) => Interlocked.Increment(ref told);
+            typeof(Com.prinenor.BririLin.UC_DownloadTask<AppDownLoadDetail>).GetMethod("x_FinishDataReceive", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(done, new object[] { null, new System.ComponentModel.RunWorkerCompletedEventArgs(null, null, false) });
+            Assert.True(ConnectionTests.Pump(() => told == 2));
 
             Com.prinenor.BririLin.TaskWork missing = task("9999");
             Assert.Equal(Common.Enmu.EnumTransferTaskStatus.任务失败, missing.TaskStatus);

@@ -18,6 +18,8 @@ namespace Com.prinenor.BririLin
 
         long phoneSdRom = 0;
         private long AddFileSize=0;
+        /// <summary>每次添加所选的全部文件，确定时一起上传</summary>
+        private List<string> m_AddFiles = new List<string>();
 
         private Control CModel;
         public AddVideoPanle()
@@ -154,7 +156,7 @@ namespace Com.prinenor.BririLin
         /// </summary>
         private void BTOk_Click(object sender, EventArgs e)
         {
-            foreach (string path in openFileDialog1.FileNames)
+            foreach (string path in m_AddFiles)
             {
                 ((Frm_Main)this.ParentForm).AddTask(path);
             }
@@ -192,8 +194,9 @@ namespace Com.prinenor.BririLin
                     tempSize += fileitem.Length;
                 }
             }
-            // The total keeps growing across picks and is never reset in this class.
+            // The total and the list keep growing across picks and are never reset in this class.
             AddFileSize = AddFileSize + tempSize;
+            m_AddFiles.AddRange(filenames);
             if (((HGrid)hGridAddVideo).DataSource == null)
             {
                 try
@@ -202,6 +205,14 @@ namespace Com.prinenor.BririLin
                 }
                 catch (Exception)
                 {
+                }
+            }
+            else
+            {
+                // 再次添加的文件接在已选的文件之后
+                for (int r = 0; r < dataVideo.RowCount; r++)
+                {
+                    ((HGrid)hGridAddVideo).AppendRow(dataVideo[r]);
                 }
             }
             LBShowInfo.Text = "已选择：" + ((HGrid)hGridAddVideo).DataSource.RowCount.ToString() + "个文件，大小：" + AddFileSize + "手机剩余：" +  Utilitier.GetStorageSize(phoneSdRom);

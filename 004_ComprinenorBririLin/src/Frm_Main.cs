@@ -1170,8 +1170,9 @@ namespace Com.prinenor.BririLin
             SystemInfo.LoginAttributeInfo =  LoginHelper.GetUserProvince(userId);
             uC_Content_App.GetBeginGetCacheApp();
             // The hourly cache refresh starts only after a successful login lookup. The
-            // constructor creates the timer but never starts it.
-            m_UpdateCacheApp.Start();
+            // constructor creates the timer but never starts it; it is started on the UI thread,
+            // whose message loop runs its ticks.
+            this.BeginInvoke(new MethodInvoker(m_UpdateCacheApp.Start));
             //设置黑名单（显示内容）
             List<AppBlackListInfo> blacklistnames =  BLLPhoneScanHelper.GetBlackList(userId);
             uC_Content_Home.SetAppBlackList(blacklistnames);

@@ -76,6 +76,7 @@ namespace Com.prinenor.BririLin
             {
                 //显示错误
                 this.lb_error.Text = "加载照片出错： "+result;
+                this.panel_progress.Hide();
                 this.lb_error.Show();
                 pb_image.Hide();
                 return;

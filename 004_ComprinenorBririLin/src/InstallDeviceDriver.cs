@@ -82,7 +82,9 @@ namespace Com.prinenor.BririLin
         /// </summary>
         public void InstallCompletedEventHandler(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (!e.Cancelled)
+            // Going back cancels and drops the worker; one that then ends outside its
+            // cancellation checks is treated as cancelled too.
+            if (!e.Cancelled && this.m_InatallDriver != null)
             {
                 if (e.Result != null)
                 {
@@ -361,8 +363,8 @@ namespace Com.prinenor.BririLin
         }
 
         /// <summary>
-        /// Navigation happens at once. The worker stops only at its next cancellation check, and
-        /// its completed handler then opens the welcome page again.
+        /// Navigation happens at once. The worker stops at its next cancellation check, or ends on
+        /// its own, and its completed handler then opens the welcome page again.
         /// </summary>
         private void uC_Goback_OnButtonClicked(object sender, EventArgs e)
         {
@@ -370,6 +372,7 @@ namespace Com.prinenor.BririLin
             if (this.m_InatallDriver != null)
             {
                 this.m_InatallDriver.Cancel();
+                this.m_InatallDriver = null;
             }
             ((Frm_Main) base.ParentForm).GoToWelcomePage();
         }

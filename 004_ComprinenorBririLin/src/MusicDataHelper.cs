@@ -64,6 +64,9 @@ namespace Com.prinenor.BririLin
                 this.m_PInfo = new ProgressInfo();
                 m_PInfo.index = 0;
                 m_PInfo.num = 0;
+                // An export has no cancel or pause of its own; those of an earlier push are dropped.
+                m_WCancel = null;
+                m_WPause = null;
                 m_AdbSyncService = new AdbAdapter.SyncService(TianyiBLL.CurrentDeviceDetailInfo.DeviceNumber);
                 // Returns false when the sync channel cannot be opened. The finally block still
                 // closes the service.
@@ -114,6 +117,8 @@ namespace Com.prinenor.BririLin
                 bool result= TianyiBLL.CurrentDeviceDetailInfo.ShortConect.ExportMusic(path, progress, WriteFile);
                 if (!result)
                 {
+                    // Closed first: an open file cannot be deleted.
+                    m_Write.Close();
                     if (File.Exists(savePath))
                     {
                         File.Delete(savePath);

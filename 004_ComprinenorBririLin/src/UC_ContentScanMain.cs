@@ -555,7 +555,7 @@ namespace Com.prinenor.BririLin
                                             MsgUpLoad.ScanDownLoadCallBack(strCallUrl, 2,
                                                 CurrentDeviceDetailInfo.DeviceNumber,
                                                 CurrentDeviceDetailInfo.PhoneDetailInfo.IMSI,
-                                                CurrentDeviceDetailInfo.PhoneDetailInfo.IMSI);
+                                                CurrentDeviceDetailInfo.PhoneDetailInfo.IMEI);
                                             bUpdate = true;
                                             CacheScanAppInfo appTemp = new CacheScanAppInfo();
                                             appTemp.appName = AppName;
@@ -578,7 +578,7 @@ namespace Com.prinenor.BririLin
                                         {
                                             if (!string.IsNullOrEmpty(phoneScanInfo.percent))
                                             {
-                                                if (Convert.ToDouble(phoneScanInfo.percent) <= this.bllAppManager.RemainingSpacePercentage())
+                                                if (Convert.ToDouble(phoneScanInfo.percent) >= this.bllAppManager.RemainingSpacePercentage())
                                                 {
                                                     return;
                                                 }
@@ -587,7 +587,7 @@ namespace Com.prinenor.BririLin
 
                                             if (!File.Exists(localFile))
                                             {
-                                                return;
+                                                continue;
                                             }
                                             string msg = "";
                                             bool bNoError = false;
@@ -599,21 +599,21 @@ namespace Com.prinenor.BririLin
                                             MsgUpLoad.ScanDownLoadCallBack(strCallUrl, 2,
                                                 CurrentDeviceDetailInfo.DeviceNumber,
                                                 CurrentDeviceDetailInfo.PhoneDetailInfo.IMSI,
-                                                CurrentDeviceDetailInfo.PhoneDetailInfo.IMSI);
+                                                CurrentDeviceDetailInfo.PhoneDetailInfo.IMEI);
 
                                             if (bNoError == true)
                                             {
                                                 MsgUpLoad.DownLoadCallBack(strCallUrl, 0,
                                                     CurrentDeviceDetailInfo.DeviceNumber,
                                                     CurrentDeviceDetailInfo.PhoneDetailInfo.IMSI,
-                                                    CurrentDeviceDetailInfo.PhoneDetailInfo.IMSI);
+                                                    CurrentDeviceDetailInfo.PhoneDetailInfo.IMEI);
                                             }
                                             else
                                             {
                                                 MsgUpLoad.DownLoadCallBack(strCallUrl, 1,
                                                     CurrentDeviceDetailInfo.DeviceNumber,
                                                     CurrentDeviceDetailInfo.PhoneDetailInfo.IMSI,
-                                                    CurrentDeviceDetailInfo.PhoneDetailInfo.IMSI);
+                                                    CurrentDeviceDetailInfo.PhoneDetailInfo.IMEI);
                                             }
                                         }
 
@@ -1087,11 +1087,14 @@ namespace Com.prinenor.BririLin
                 this.restoreThread = null;
             }
 
-            //更新手机
+            //更新手机（没有手机信息时只记序列号）
             ScanPhoneInfo phoneInfo = new ScanPhoneInfo();
-            phoneInfo.Brand = phoneinfo.Brand;
-            phoneInfo.Imis = phoneinfo.IMSI;
-            phoneInfo.Imei = phoneinfo.IMEI;
+            if (phoneinfo != null)
+            {
+                phoneInfo.Brand = phoneinfo.Brand;
+                phoneInfo.Imis = phoneinfo.IMSI;
+                phoneInfo.Imei = phoneinfo.IMEI;
+            }
             phoneInfo.SerialNum = CurrentDeviceDetailInfo.DeviceNumber;
             phoneInfo.InstallTime = DateTime.Now;
             BLLUpAppManager several = new BLLUpAppManager();

@@ -151,12 +151,19 @@ namespace Com.prinenor.BririLin
             {
                 if (c is UC_OutlookBar)
                 {
+                    // A disconnect or reset cancels this loop; it stops before the next list.
+                    if (((BackgroundWorker)sender).CancellationPending)
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
                     // Each list is loaded by its own worker, and this thread then blocks until
                     // StatCompleteDoTing signals. Lists therefore load one after another, and the
                     // count read just below is already filled in. Every bar is fetched with
-                    // refresh set, so cached lists are always replaced.
-                    this.StandByWork((int)c.Tag, true, true, GetData, null, StatCompleteDoTing);
+                    // refresh set, so cached lists are always replaced. The signal is cleared
+                    // before the load starts, so a load that ends at once is not missed.
                     m_ResetEvent.Reset();
+                    this.StandByWork((int)c.Tag, true, true, GetData, null, StatCompleteDoTing);
                     m_ResetEvent.WaitOne();
                     UC_OutlookBar ucBar = (UC_OutlookBar)c;
                     List<Contact> tmpContactList = m_ContactInfo[c.Tag];

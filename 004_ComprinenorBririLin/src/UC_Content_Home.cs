@@ -295,6 +295,7 @@ namespace Com.prinenor.BririLin
             {
                 if (!bDoWork)
                 {
+                    bDoWork = true;
                     m_GetPhoneInfo = new BackWorker(null, new BackWorker.DoWorkHandler(this.StrtGetPhoneInfo), null, new BackWorker.RunWorkerCompletedEventHandler(this.CompleteWork));
                     m_GetPhoneInfo.Start();
                 }

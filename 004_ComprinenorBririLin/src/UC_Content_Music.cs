@@ -457,6 +457,11 @@ namespace Com.prinenor.BririLin
         private void DeleteMusicCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             this.uC_ProgressMsg.HideMe();
+            // A delete cancelled by a disconnect or reset has no result.
+            if (e.Cancelled)
+            {
+                return;
+            }
             // If every row was checked and the delete left no selection, the header checkbox is
             // reset.
             if (m_AllChecked && hGrid1.SelectedRows.Count <= 0)
@@ -561,6 +566,11 @@ namespace Com.prinenor.BririLin
         private void ExportMusicCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             this.uC_ProgressMsg.HideMe();
+            // An export cancelled by a disconnect or reset has no result.
+            if (e.Cancelled)
+            {
+                return;
+            }
             ResultData result = (ResultData)e.Result;
             if (result.sun > 0)
             {

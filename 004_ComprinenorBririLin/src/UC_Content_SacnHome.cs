@@ -101,6 +101,7 @@ namespace Com.prinenor.BririLin
             {
                 if (!bDoWork)
                 {
+                    bDoWork = true;
                     m_GetPhoneInfo = new BackWorker(null, new BackWorker.DoWorkHandler(StrtGetPhoneInfo), null, new BackWorker.RunWorkerCompletedEventHandler(CompleteWork
 ));
                     m_GetPhoneInfo.Start();

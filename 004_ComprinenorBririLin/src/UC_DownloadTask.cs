@@ -120,9 +120,10 @@ namespace Com.prinenor.BririLin
                 }
             }
             // BeginInvoke runs listeners on a thread-pool thread, so handlers that touch controls
-            // must marshal to the UI thread.
+            // must marshal to the UI thread. It takes one listener at a time.
             if (ce != null)
-                ce.BeginInvoke(this, new IntallAppEventArgs(UserData, m_PackageName, isScuess, m_DownSource), null, null);
+                foreach (EventHandler<IntallAppEventArgs> listener in ce.GetInvocationList())
+                    listener.BeginInvoke(this, new IntallAppEventArgs(UserData, m_PackageName, isScuess, m_DownSource), null, null);
             Complate();
         }
         public override void Start()

@@ -159,6 +159,7 @@ namespace Com.prinenor.BririLin
                 // A blue outline marks the selected state; light grey is shown otherwise.
                 Pen p = new Pen(IsSelected ? System.Drawing.Color.Blue : System.Drawing.Color.FromArgb(239, 239, 239));
                 gct.DrawPath(p, gp);
+                p.Dispose();
             }
             // The image slot is inset 7 px inside the frame.
             x = x + 7;
@@ -189,6 +190,8 @@ namespace Com.prinenor.BririLin
                 // Only this call copies bmp to the screen, and it runs only once Image is set.
                 e.Graphics.DrawImage(bmp, 0, 0);
             }
+            gct.Dispose();
+            bmp.Dispose();
         }
 
         /// <summary>
@@ -206,8 +209,8 @@ namespace Com.prinenor.BririLin
                 {
                     FullScreenEvent fse = new FullScreenEvent();
                     fse.FromFullScree = frm;
-                    // Handlers run asynchronously, so the preview opens without waiting for them.
-                    OnFullPhoto.BeginInvoke(this, fse,null,null);
+                    // Handlers run here on the UI thread, before the preview opens.
+                    OnFullPhoto(this, fse);
                 }
                 
                 // Blocks until the preview closes. The parent is then redrawn.

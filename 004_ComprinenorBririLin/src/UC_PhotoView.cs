@@ -18,6 +18,7 @@ namespace Com.prinenor.BririLin
             old_plus = pb_exapand.Image;
             pb_exapand.Image = null;
             PropertyInfo p = layout_main.GetType().GetProperty("DoubleBuffered",System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            p.SetValue(layout_main, true, null);
             
             
         }

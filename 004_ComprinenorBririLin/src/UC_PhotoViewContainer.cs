@@ -67,10 +67,15 @@ namespace Com.prinenor.BririLin
         #endregion
 
         /// <summary>
-        /// Drops all sections and both maps; any host-held SelectedPhotos view becomes empty.
+        /// Drops and releases all sections and empties both maps; any host-held SelectedPhotos view
+        /// becomes empty.
         /// </summary>
         public void Reset()
         {
+            for (int i = this.Controls.Count - 1; i >= 0; i--)
+            {
+                this.Controls[i].Dispose();
+            }
             this.Controls.Clear();
             _dictDataCtrlRelation.Clear();
             _selectedPhoto.Clear();
@@ -162,10 +167,12 @@ namespace Com.prinenor.BririLin
         }
         Frm_Photo_FullScreen fpfull;
         /// <summary>
-        /// The photo leaves the selection first, then its section. A section left empty is removed.
+        /// The photo leaves the selection and the path map first, then its section. A section left
+        /// empty is removed.
         /// </summary>
         public void RemovePhoto(UC_PhotoPanel uc)
         {
+            _dictDataCtrlRelation.Remove(uc.Id);
             //选中里也移除
             if (_selectedPhoto.ContainsKey(uc.Id))
             {

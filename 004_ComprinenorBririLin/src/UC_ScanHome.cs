@@ -212,6 +212,7 @@ namespace Com.prinenor.BririLin
             }
             else if (!this.bDoWork)
             {
+                this.bDoWork = true;
                 this.m_GetPhoneInfo = new BackWorker((object) null, new BackWorker.DoWorkHandler(this.StrtGetPhoneInfo), (BackWorker.ProgressChangedHandler) null, new BackWorker.RunWorkerCompletedEventHandler(this.CompleteWork));
                 this.m_GetPhoneInfo.Start();
             }

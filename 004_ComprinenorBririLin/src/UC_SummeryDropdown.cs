@@ -44,7 +44,8 @@ namespace Com.prinenor.BririLin
             // (47 - 17) / 2 - 6 = 9. The x of 42 puts the text past the icon, which spans 10 to
             // 38.
             float top = (this.Height - textSize.Height) / 2f - 6f;
-            g.DrawString(m_msg, m_font, new SolidBrush(this.ForeColor), new PointF(42f, top));
+            using (SolidBrush brush = new SolidBrush(this.ForeColor))
+                g.DrawString(m_msg, m_font, brush, new PointF(42f, top));
         }
     }
 }

@@ -159,9 +159,14 @@ namespace Com.prinenor.BririLin
                     else
                     {
                         Monitor.Enter(lockobj);
-                        // First in, first out: the oldest queued task starts next.
-                        TaskWork task = m_TaskList[0];
+                        // First in, first out: the oldest queued task starts next. The queue may
+                        // have been emptied since it was counted; the loop then checks again.
+                        TaskWork task = m_TaskList.Count > 0 ? m_TaskList[0] : null;
                         Monitor.Exit(lockobj);
+                        if (task == null)
+                        {
+                            continue;
+                        }
                         // The task enters the running set before it leaves the queue, so IsRunning
                         // sees it in one of the two at every moment. Dictionary.Add throws on a
                         // repeated UserData key.
@@ -606,8 +611,12 @@ namespace Com.prinenor.BririLin
             m_TaskList.Clear();
             Monitor.Exit(lockobj);
 
-            // Running tasks are stopped before the running set is cleared.
-            foreach (var task in m_RunTaskList.Values)
+            // Running tasks are stopped before the running set is cleared; they are taken under the
+            // lock, since a task that ends meanwhile leaves the set.
+            Monitor.Enter(runningObj);
+            List<TaskWork> running = new List<TaskWork>(m_RunTaskList.Values);
+            Monitor.Exit(runningObj);
+            foreach (var task in running)
             {
                 task.Stop();
             }

@@ -83,8 +83,8 @@ namespace Com.prinenor.BririLin.Content_Video
         void cell_Paint(object sender, PaintEventArgs e)
         {
             Control cell = (Control)sender;
-            e.Graphics.DrawLine(new Pen(Color.FromArgb(238, 238, 238)),
-                    0, cell.Height - 1, cell.Width, cell.Height - 1);
+            using (Pen pen = new Pen(Color.FromArgb(238, 238, 238)))
+                e.Graphics.DrawLine(pen, 0, cell.Height - 1, cell.Width, cell.Height - 1);
         }
         #endregion
 
