@@ -127,13 +127,8 @@ namespace Com.prinenor.WinForms.UserControls
         public void ShowMe(Control control)
         {
             // Detaches from the previous parent first, so the overlay sits in one container at a
-            // time; that parent is enabled again, as HideMe does.
-            if (null != Parent)
-            {
-                Parent.Enabled = true;
-                Parent.Resize -= control_Resize;
-                Parent.Controls.Remove(this);
-            }
+            // time; HideMe also enables that parent again.
+            HideMe();
             if (null != control)
             {
                 control.Controls.Add(this);
