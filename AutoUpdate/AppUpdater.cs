@@ -148,17 +148,17 @@ namespace AutoUpdate
                     file.Version = node.Attributes["Ver"].Value.Trim();
                     file.Name = node.Attributes["Name"].Value.Trim();
                     file.DestDir = node.Attributes["DestDir"].Value.Trim();
-                    XmlAttribute WaitEndAtt = node.Attributes["WaitEnd"];
+                    XmlAttribute waitEndAtt = node.Attributes["WaitEnd"];
                     //如果配置文件中未配置WaitEnd属性 则记为true 表示等待软件进程退出后再更新文件
-                    if (WaitEndAtt == null)
+                    if (waitEndAtt == null)
                         file.WaitEnd = true;
                     else
-                        file.WaitEnd = WaitEndAtt.Value == "false" ? false : true;
-                    XmlAttribute RunSoftAtt = node.Attributes["RunSoft"];
-                    if (RunSoftAtt == null)
+                        file.WaitEnd = waitEndAtt.Value != "false";
+                    XmlAttribute runSoftAtt = node.Attributes["RunSoft"];
+                    if (runSoftAtt == null)
                         file.RunSoft = false;
                     else
-                        file.RunSoft = RunSoftAtt.Value == "true" ? true : false;
+                        file.RunSoft = runSoftAtt.Value == "true";
 
                     int idx = oldDatas.IndexOf(file.Name);
                     if (idx == -1)//老文件列表中没有当前节点
@@ -201,15 +201,13 @@ namespace AutoUpdate
             {
                 return false;
             }
+            string localVersion = this.m_LocalXmlFiles.GetInnerText("AutoUpdater/Application/Version", "");
+            string netVersion = this.m_ServiceXmlFiles.GetInnerText("AutoUpdater/Application/Version", "");
+            if (!netVersion.Equals(localVersion))
             {
-                string localVersion = this.m_LocalXmlFiles.GetInnerText("AutoUpdater/Application/Version", "");
-                string netVersion = this.m_ServiceXmlFiles.GetInnerText("AutoUpdater/Application/Version", "");
-                if (!netVersion.Equals(localVersion))
-                {
-                    XmlNodeList newNodeList = this.m_ServiceXmlFiles.GetNodeList("AutoUpdater/Files");
-                    XmlNodeList oldNodeList = this.m_LocalXmlFiles.GetNodeList("AutoUpdater/Files");
-                    updateFile = CheckForUpdate(newNodeList, oldNodeList);
-                }
+                XmlNodeList newNodeList = this.m_ServiceXmlFiles.GetNodeList("AutoUpdater/Files");
+                XmlNodeList oldNodeList = this.m_LocalXmlFiles.GetNodeList("AutoUpdater/Files");
+                updateFile = CheckForUpdate(newNodeList, oldNodeList);
             }
             return true;
         }
@@ -264,9 +262,9 @@ namespace AutoUpdate
             for (int i = 0; i < newNodeList.Count; i++)
             {
                 string name = newNodeList.Item(i).Attributes["Name"].Value.Trim();
-                string ver = newNodeList.Item(i).Attributes["DestDir"].Value.Trim();
+                string destDir = newNodeList.Item(i).Attributes["DestDir"].Value.Trim();
                 fileDir.Add(name);
-                fileDir.Add(ver);
+                fileDir.Add(destDir);
             }
 
             return fileDir;
@@ -290,10 +288,10 @@ namespace AutoUpdate
             try
             {
                 string localPath = string.Format("{0}\\Config\\UpdateList.cfg", Application.StartupPath);
-                XmlController m_LocalXmlFiles = new XmlController(); //本地XML文件控制器
-                if (m_LocalXmlFiles.Load(localPath, true))
+                XmlController localXmlFiles = new XmlController(); //本地XML文件控制器
+                if (localXmlFiles.Load(localPath, true))
                 {
-                    return m_LocalXmlFiles.GetInnerText("AutoUpdater/Application/Version", "2.6.0.0");
+                    return localXmlFiles.GetInnerText("AutoUpdater/Application/Version", "2.6.0.0");
                 }
             }
             catch { }

@@ -27,7 +27,7 @@ namespace AutoUpdate
         /// <returns></returns>
         public static string DecodingForString(string base64String, Encoding ens)
         {
-            return ens.GetString(System.Convert.FromBase64String(base64String));
+            return ens.GetString(Convert.FromBase64String(base64String));
         }
 
         /// <summary>
@@ -38,7 +38,7 @@ namespace AutoUpdate
         /// <returns></returns>
         public static string EncodingForString(string sourceString, Encoding ens)
         {
-            return System.Convert.ToBase64String(ens.GetBytes(sourceString));
+            return Convert.ToBase64String(ens.GetBytes(sourceString));
         }
 
         /// <summary>

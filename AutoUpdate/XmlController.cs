@@ -12,7 +12,7 @@ namespace AutoUpdate
         private bool m_Encrypt = true; // true:更新列表文件加密
 
         /// <summary>
-        /// XmlControler构造函数
+        /// XmlController构造函数
         /// </summary>
         public XmlController()
         {
@@ -62,7 +62,7 @@ namespace AutoUpdate
         /// </summary>
         /// <param name="nodeName">结点名称</param>
         /// <returns>结点的值</returns>
-        public string GetInnerText(string nodeName, string defalut)
+        public string GetInnerText(string nodeName, string defaultValue)
         {
             try
             {
@@ -70,7 +70,7 @@ namespace AutoUpdate
             }
             catch
             { }
-            return defalut;
+            return defaultValue;
         }
 
         /// <summary>
@@ -95,8 +95,7 @@ namespace AutoUpdate
         /// <returns></returns>
         public XmlNode FindNode(string xPath)
         {
-            XmlNode node = this.doc.SelectSingleNode(xPath);
-            return node;
+            return this.doc.SelectSingleNode(xPath);
         }
 
         /// <summary>
@@ -104,10 +103,9 @@ namespace AutoUpdate
         /// </summary>
         /// <param name="xPath">结点名称</param>
         /// <returns>结点列表</returns>
-        public XmlNodeList  GetNodeList(string xPath)
+        public XmlNodeList GetNodeList(string xPath)
         {
-            XmlNodeList nodeList = this.doc.SelectSingleNode(xPath).ChildNodes;
-            return nodeList;
+            return this.doc.SelectSingleNode(xPath).ChildNodes;
         }
 
         /// <summary>
