@@ -221,9 +221,9 @@ namespace BririLin.Tests
         }
 
         [Fact]
-        public void GetLittleInt_ReversesTheBytesOfAnyValue()
+        public void ReverseBytes_ReversesTheBytesOfAnyValue()
         {
-            Assert.Equal(0x01000080, ScreenSyncUtility.GetLittleInt(unchecked((int)0x80000001)));
+            Assert.Equal(0x01000080, ScreenSyncUtility.ReverseBytes(unchecked((int)0x80000001)));
         }
 
         [Fact]

@@ -89,7 +89,7 @@ namespace AdbAdapter
 		/// reaches the calling form.
 		/// </summary>
 		void WndProc(Message m);
-		Device[] GetConnectedDevices(bool Reflash);
+		Device[] GetConnectedDevices(bool refresh);
 		event EventHandler<DeviceEventArgs> DeviceInsert;
 		event EventHandler<DeviceEventArgs> DeviceExtract;
 		int GetLastErrorCode();

@@ -23,19 +23,18 @@ namespace AdbAdapter
 
         private AdbHelper(string tmpName)
         {
-        this.send_server = "start-server";
-        this.stop_server = "kill-server";
-        this.exePath = string.Format(@"{0}adb-410.exe", AppDomain.CurrentDomain.BaseDirectory);
-        // 0x4e20 = 20000 ms. This is the default timeout for every command and the threshold
-        // InstallApkFile compares against.
-        this.TIMEOUT = 0x4e20;
-        this.errCode = 0;
+            this.send_server = "start-server";
+            this.stop_server = "kill-server";
+            this.exePath = string.Format(@"{0}adb-410.exe", AppDomain.CurrentDomain.BaseDirectory);
+            // 20000 ms is the default timeout for every command and the threshold InstallApkFile
+            // compares against.
+            this.TIMEOUT = 20000;
+            this.errCode = 0;
         }
 
         public static AdbHelper GetNewInstance(int count)
         {
-            AdbHelper helper = new AdbHelper(string.Format("Tester{0}", count));
-            return helper;
+            return new AdbHelper(string.Format("Tester{0}", count));
         }
 
         public static AdbHelper GetInstance()
@@ -46,28 +45,28 @@ namespace AdbAdapter
         public string[] GetDevices()
         {
             string arguments = "devices";
-            string str2 = adbCommand(arguments, this.TIMEOUT);
-            if (str2 == null)
+            string output = adbCommand(arguments, this.TIMEOUT);
+            if (output == null)
             {
                 return null;
             }
-            return AdbUtility.Decode_Adb_Devices(str2);
+            return AdbUtility.Decode_Adb_Devices(output);
         }
 
         public bool AppIsExist(string serialName, string name)
         {
-            string str2 = string.Format("-s {0} shell pm list packages {1}", serialName, name);
-            string str = adbCommand(str2, this.TIMEOUT);
-            if (str == null)
+            string arguments = string.Format("-s {0} shell pm list packages {1}", serialName, name);
+            string output = adbCommand(arguments, this.TIMEOUT);
+            if (output == null)
             {
                 return false;
             }
-            if (!AdbUtility.Decode_Adb_AppIsExist(str))
+            if (!AdbUtility.Decode_Adb_AppIsExist(output))
             {
-                // 0x3e8 (1000) marks failures reported in adb or device output. 0x3e7 (999) marks
-                // local file or exception failures in InstallApkFile.
-                this.errCode = 0x3e8;
-                AdbError.GetInstance().AndroidError(str);
+                // 1000 marks failures reported in adb or device output. 999 marks local file or
+                // exception failures in InstallApkFile.
+                this.errCode = 1000;
+                AdbError.GetInstance().AndroidError(output);
                 return false;
             }
             return true;
@@ -75,18 +74,18 @@ namespace AdbAdapter
 
         public bool StartApp(string serialName, string name)
         {
-            string str2 = string.Format("-s {0} shell am start -n {1}", serialName, name);
-            string str = adbCommand(str2, this.TIMEOUT);
-            if (str == null)
+            string arguments = string.Format("-s {0} shell am start -n {1}", serialName, name);
+            string output = adbCommand(arguments, this.TIMEOUT);
+            if (output == null)
             {
                 return false;
             }
             // Failure is recognised only by these substrings in stdout. Output without them counts
             // as success.
-            if (str.Contains("Error:") || str.Contains("Activity class"))
+            if (output.Contains("Error:") || output.Contains("Activity class"))
             {
-                this.errCode = 0x3e8;
-                AdbError.GetInstance().AndroidError(str);
+                this.errCode = 1000;
+                AdbError.GetInstance().AndroidError(output);
                 return false;
             }
             return true;
@@ -94,18 +93,18 @@ namespace AdbAdapter
 
         public bool BroadcastStringMsgToAction(string serialName, string acitonName, string param, string msg)
         {
-            string str2 = string.Format("-s {0} shell am broadcast -a {1} -e {2} {3}", new object[] { serialName, acitonName, param, msg });
-            string str = adbCommand(str2, this.TIMEOUT);
-            if (str == null)
+            string arguments = string.Format("-s {0} shell am broadcast -a {1} -e {2} {3}", new object[] { serialName, acitonName, param, msg });
+            string output = adbCommand(arguments, this.TIMEOUT);
+            if (output == null)
             {
                 return false;
             }
             // A broadcast that completes with result=0 and data=null is treated as unanswered and
             // reported as a failure.
-            if (str.Contains("Error:") || str.Contains("Broadcast completed: result=0, data=null"))
+            if (output.Contains("Error:") || output.Contains("Broadcast completed: result=0, data=null"))
             {
-                this.errCode = 0x3e8;
-                AdbError.GetInstance().AndroidError(str);
+                this.errCode = 1000;
+                AdbError.GetInstance().AndroidError(output);
                 return false;
             }
             return true;
@@ -113,16 +112,16 @@ namespace AdbAdapter
 
         public bool StartAppServer(string serialName, string name)
         {
-            string str2 = string.Format("-s {0} shell am startservice -n {1}", serialName, name);
-            string str = adbCommand(str2, this.TIMEOUT);
-            if (str == null)
+            string arguments = string.Format("-s {0} shell am startservice -n {1}", serialName, name);
+            string output = adbCommand(arguments, this.TIMEOUT);
+            if (output == null)
             {
                 return false;
             }
-            if (str.Contains("Error:") || str.Contains("Activity class"))
+            if (output.Contains("Error:") || output.Contains("Activity class"))
             {
-                this.errCode = 0x3e8;
-                AdbError.GetInstance().AndroidError(str);
+                this.errCode = 1000;
+                AdbError.GetInstance().AndroidError(output);
                 return false;
             }
             return true;
@@ -130,44 +129,44 @@ namespace AdbAdapter
 
         public bool KillApp(string serialName, string name)
         {
-            string str2 = string.Format("-s {0} shell am force-stop {1}", serialName, name);
-            string str = adbCommand(str2, this.TIMEOUT);
+            string arguments = string.Format("-s {0} shell am force-stop {1}", serialName, name);
+            string output = adbCommand(arguments, this.TIMEOUT);
             // force-stop prints nothing on success, so only exactly empty output counts. Null,
             // including a missing adb executable, is reported with an empty message.
-            if (str == "")
+            if (output == "")
             {
                 return true;
             }
-            this.errCode = 0x3e8;
-            if (str == null)
+            this.errCode = 1000;
+            if (output == null)
             {
                 AdbError.GetInstance().AndroidError("");
             }
             else
             {
-                AdbError.GetInstance().AndroidError(str);
+                AdbError.GetInstance().AndroidError(output);
             }
             return false;
         }
 
         public bool OpenPipe(string serialName, string hostPort, string devicePort)
         {
-            string str2 = string.Format("-s {0} forward {1} {2}", serialName, hostPort, devicePort);
-            string str = adbCommand(str2, this.TIMEOUT);
-            if (str == null)
+            string arguments = string.Format("-s {0} forward {1} {2}", serialName, hostPort, devicePort);
+            string output = adbCommand(arguments, this.TIMEOUT);
+            if (output == null)
             {
                 return false;
             }
-            if (str.Contains("error: device not found"))
+            if (output.Contains("error: device not found"))
             {
-                this.errCode = 0x3e8;
-                AdbError.GetInstance().AndroidError(str);
+                this.errCode = 1000;
+                AdbError.GetInstance().AndroidError(output);
                 return false;
             }
-            if (str.Contains("cannot bind to socket"))
+            if (output.Contains("cannot bind to socket"))
             {
-                this.errCode = 0x3e8;
-                AdbError.GetInstance().AndroidError(str);
+                this.errCode = 1000;
+                AdbError.GetInstance().AndroidError(output);
                 return false;
             }
             Thread.Sleep(200);
@@ -190,7 +189,7 @@ namespace AdbAdapter
                 }
                 if (!AdbUtility.Decode_Adb_Install(outString))
                 {
-                    this.errCode = 0x3e8;
+                    this.errCode = 1000;
                     AdbError.GetInstance().AndroidError(outString);
                     return false;
                 }
@@ -215,7 +214,7 @@ namespace AdbAdapter
                 }
                 if (!AdbUtility.Decode_Adb_Install(outString))
                 {
-                    this.errCode = 0x3e8;
+                    this.errCode = 1000;
                     AdbError.GetInstance().AndroidError(outString);
                     return false;
                 }
@@ -234,12 +233,12 @@ namespace AdbAdapter
         private bool RunRootCmd(string serialNumber)
         {
             string arguments = string.Format("-s {0} root", serialNumber);
-            string str2 = adbCommand(arguments, this.TIMEOUT);
-            if (str2 == null)
+            string output = adbCommand(arguments, this.TIMEOUT);
+            if (output == null)
             {
                 return false;
             }
-            if (!string.IsNullOrEmpty(str2))
+            if (!string.IsNullOrEmpty(output))
             {
                 return false;
             }
@@ -258,7 +257,7 @@ namespace AdbAdapter
                 }
                 if (!AdbUtility.Decode_Adb_Install(outString))
                 {
-                    this.errCode = 0x3e8;
+                    this.errCode = 1000;
                     AdbError.GetInstance().AndroidError(outString);
                     return false;
                 }
@@ -282,7 +281,7 @@ namespace AdbAdapter
                 }
                 if (!AdbUtility.Decode_Adb_Install(outString))
                 {
-                    this.errCode = 0x3e8;
+                    this.errCode = 1000;
                     AdbError.GetInstance().AndroidError(outString);
                     return false;
                 }
@@ -306,7 +305,7 @@ namespace AdbAdapter
                 }
                 if (!AdbUtility.Decode_Adb_Install(outString))
                 {
-                    this.errCode = 0x3e8;
+                    this.errCode = 1000;
                     AdbError.GetInstance().AndroidError(outString);
                     return false;
                 }
@@ -330,7 +329,7 @@ namespace AdbAdapter
                 }
                 if (!AdbUtility.Decode_Adb_Install(outString))
                 {
-                    this.errCode = 0x3e8;
+                    this.errCode = 1000;
                     AdbError.GetInstance().AndroidError(outString);
                     return false;
                 }
@@ -354,7 +353,7 @@ namespace AdbAdapter
                 }
                 if (!AdbUtility.Decode_Adb_Install(outString))
                 {
-                    this.errCode = 0x3e8;
+                    this.errCode = 1000;
                     AdbError.GetInstance().AndroidError(outString);
                     return false;
                 }
@@ -378,7 +377,7 @@ namespace AdbAdapter
                 }
                 if (!AdbUtility.Decode_Adb_Install(outString))
                 {
-                    this.errCode = 0x3e8;
+                    this.errCode = 1000;
                     AdbError.GetInstance().AndroidError(outString);
                     return false;
                 }
@@ -393,28 +392,28 @@ namespace AdbAdapter
         public bool Uninstall(string serialNumber, string package)
         {
             string arguments = string.Format("-s {0} uninstall {1}", serialNumber, package);
-            string str2 = adbCommand(arguments, this.TIMEOUT);
+            string output = adbCommand(arguments, this.TIMEOUT);
             // Success requires "Success" somewhere in the output. A null result is still passed to
             // AndroidError.
-            if ((str2 != null) && str2.Contains("Success"))
+            if ((output != null) && output.Contains("Success"))
             {
                 return true;
             }
-            this.errCode = 0x3e8;
-            AdbError.GetInstance().AndroidError(str2);
+            this.errCode = 1000;
+            AdbError.GetInstance().AndroidError(output);
             return false;
         }
 
         public bool UnistallKeepUserdata(string serialNumber, string package)
         {
             string arguments = string.Format("-s {0} uninstall -k {1}", serialNumber, package);
-            string str2 = adbCommand(arguments, this.TIMEOUT);
-            if ((str2 != null) && str2.Contains("Success"))
+            string output = adbCommand(arguments, this.TIMEOUT);
+            if ((output != null) && output.Contains("Success"))
             {
                 return true;
             }
-            this.errCode = 0x3e8;
-            AdbError.GetInstance().AndroidError(str2);
+            this.errCode = 1000;
+            AdbError.GetInstance().AndroidError(output);
             return false;
         }
 
@@ -438,11 +437,11 @@ namespace AdbAdapter
             return true;
         }
 
-        private bool InstallApkFile(string file, string name, bool ReinstallBool, bool SdInstall, int timeOut, ref string result)
+        private bool InstallApkFile(string file, string serialNumber, bool reinstall, bool sdInstall, int timeOut, ref string result)
         {
             if (!File.Exists(file))
             {
-                this.errCode = 0x3e7;
+                this.errCode = 999;
                 AdbError.GetInstance().ExceptionError("安装的APK文件不存在");
                 return false;
             }
@@ -450,12 +449,12 @@ namespace AdbAdapter
             {
                 // The first "-s" selects the device serial. The "-s" appended after "install" is
                 // an install option, not a second serial.
-                string arguments = "-s " + name + " install";
-                if (ReinstallBool)
+                string arguments = "-s " + serialNumber + " install";
+                if (reinstall)
                 {
                     arguments = arguments + " -r";
                 }
-                if (SdInstall)
+                if (sdInstall)
                 {
                     arguments = arguments + " -s";
                 }
@@ -471,40 +470,38 @@ namespace AdbAdapter
                     }
                     catch (Exception)
                     {
-                        this.errCode = 0x3e7;
+                        this.errCode = 999;
                         AdbError.GetInstance().ExceptionError("安装安装的APK文件读取出错");
                         return false;
                     }
-                    int num = 30;
                     // Whole megabytes (10^6 bytes) of the APK, truncated. This sizing runs only
                     // when timeOut is below TIMEOUT, so callers passing -1 get it and callers
                     // passing TIMEOUT keep 20 s.
-                    int num2 = (int) (length / 0xf4240L);
-                    // Ten seconds per megabyte. The earlier value of 30 is always overwritten
-                    // here.
-                    num = num2 * 10;
+                    int megabytes = (int) (length / 1000000L);
+                    // Ten seconds per megabyte.
+                    int seconds = megabytes * 10;
                     // Floor of 45 s. A 3,000,000-byte file gives 3 * 10 = 30, which is raised to
                     // 45, so 45000 ms. A 12,500,000-byte file gives 12 * 10 = 120, so 120000 ms.
-                    if (num < 0x2d)
+                    if (seconds < 45)
                     {
-                        num = 0x2d;
+                        seconds = 45;
                     }
-                    timeOut = num * 0x3e8;
+                    timeOut = seconds * 1000;
                 }
                 result = adbCommand(arguments, timeOut);
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                this.errCode = 0x3e7;
-                AdbError.GetInstance().ExceptionError(exception1.Message);
+                this.errCode = 999;
+                AdbError.GetInstance().ExceptionError(exception.Message);
                 return false;
             }
             return true;
         }
 
-        private string adbCommand(string arguments, int timeoutMilisecond)
+        private string adbCommand(string arguments, int timeoutMillisecond)
         {
-            string str2;
+            string result;
             if (string.IsNullOrEmpty(arguments))
             {
                 return null;
@@ -533,15 +530,15 @@ namespace AdbAdapter
                 {
                     return null;
                 }
-                int num = 0;
-                string str = "";
+                int lineCount = 0;
+                string text = "";
                 // Both pipes are drained while the process runs, so a long output cannot fill a
                 // pipe and hold the process; the lines are taken from the drained text once it
                 // exits. On timeout the method returns the text "command timeout" rather than
                 // null, so callers that only check for null treat it as ordinary output.
                 System.Threading.Tasks.Task<string> output = process.StandardOutput.ReadToEndAsync();
                 System.Threading.Tasks.Task<string> error = process.StandardError.ReadToEndAsync();
-                if (process.WaitForExit(timeoutMilisecond))
+                if (process.WaitForExit(timeoutMillisecond))
                 {
                     StringReader reader = new StringReader(output.Result);
                     do
@@ -550,32 +547,32 @@ namespace AdbAdapter
                         // no line was collected.
                         if (reader.Peek() < 0)
                         {
-                            if (string.IsNullOrEmpty(str))
+                            if (string.IsNullOrEmpty(text))
                             {
-                                str = reader.ReadToEnd();
+                                text = reader.ReadToEnd();
                             }
                             break;
                         }
                         // Each line gets "\r\n" appended, so non-empty output is never the empty
                         // string. KillApp relies on that emptiness to detect success.
-                        str = str + reader.ReadLine() + "\r\n";
-                        num++;
+                        text = text + reader.ReadLine() + "\r\n";
+                        lineCount++;
                     }
-                    while (num <= 100);
-                    if (string.IsNullOrEmpty(str))
+                    while (lineCount <= 100);
+                    if (string.IsNullOrEmpty(text))
                     {
-                        str = error.Result;
+                        text = error.Result;
                     }
                     process.Close();
-                    return str;
+                    return text;
                 }
-                str2 = "command timeout";
+                result = "command timeout";
             }
             catch (Exception)
             {
-                str2 = null;
+                result = null;
             }
-            return str2;
+            return result;
         }
 
         public void Close()
@@ -601,20 +598,20 @@ namespace AdbAdapter
             // The request is a 4-digit uppercase hex length followed by the command. For example,
             // "host:version" (12 chars) becomes "000Chost:version". The length is counted in
             // characters, so it matches the byte count only for ASCII text.
-            short num = (short)cmd.Length;
-            string str = string.Format("{0}{1}", num.ToString("X").PadLeft(4, '0'), cmd);
-            return System.Text.Encoding.ASCII.GetBytes(str);
+            short length = (short)cmd.Length;
+            string request = string.Format("{0}{1}", length.ToString("X").PadLeft(4, '0'), cmd);
+            return System.Text.Encoding.ASCII.GetBytes(request);
         }
 
-        public static bool Success(byte[] replay)
+        public static bool Success(byte[] reply)
         {
-            if (replay.Length < 4)
+            if (reply.Length < 4)
             {
                 return false;
             }
             // These four bytes are ASCII "OKAY". Replies shorter than 4 bytes are rejected before
             // indexing.
-            return ((((replay[0] == 79) && (replay[1] == 0x4b)) && (replay[2] == 0x41)) && (replay[3] == 0x59));
+            return reply[0] == 'O' && reply[1] == 'K' && reply[2] == 'A' && reply[3] == 'Y';
         }
 
         /// <summary>
@@ -626,10 +623,10 @@ namespace AdbAdapter
             switch (nVersion)
             {
                 case 1:
-                    return 0x30;
+                    return 48;
 
                 case 0x10:
-                    return 0xc;
+                    return 12;
             }
             return 0;
         }
@@ -638,25 +635,25 @@ namespace AdbAdapter
         /// The byte at index is the least significant one. For example, bytes 01 00 00 00 give 1.
         /// Returns -1 when fewer than 4 bytes remain from index.
         /// </summary>
-        public static int GetBigInt(byte[] buffer, int index)
+        public static int GetLittleEndianInt(byte[] buffer, int index)
         {
             if (buffer.Length < index + 4)
             {
                 return -1;
             }
-            return ((((buffer[index] + (buffer[index + 1] << 8)) + (buffer[index + 2] << 0x10)) + (buffer[index + 3] << 0x18)));
+            return buffer[index] + (buffer[index + 1] << 8) + (buffer[index + 2] << 16) + (buffer[index + 3] << 24);
         }
 
         /// <summary>
         /// Reverses the byte order of a 32-bit value. For example, 0x12345678 becomes 0x78563412.
         /// </summary>
-        public static int GetLittleInt(int big)
+        public static int ReverseBytes(int big)
         {
-            int num = (big >> 0x18) & 0xff;
-            int num2 = (big >> 0x10) & 0xff;
-            int num3 = (big >> 8) & 0xff;
-            int num4 = big & 0xff;
-            return (((num4 << 0x18) + (num3 << 0x10)) + (num2 << 8)) + num;
+            int byte3 = (big >> 24) & 0xff;
+            int byte2 = (big >> 16) & 0xff;
+            int byte1 = (big >> 8) & 0xff;
+            int byte0 = big & 0xff;
+            return (byte0 << 24) + (byte1 << 16) + (byte2 << 8) + byte3;
         }
     }
 
@@ -666,8 +663,8 @@ namespace AdbAdapter
         public event EventHandler<DeviceEventArgs> DeviceInsert;
         public event EventHandler<DeviceEventArgs> DeviceExtract;
         private int errCode;
-        private Thread flashDevice;
-        private bool isFlash = true;
+        private Thread refreshThread;
+        private bool needRefresh = true;
 
 
         /// <summary>
@@ -679,9 +676,9 @@ namespace AdbAdapter
             UsbCore.UsbDeviceManager.RefreshDevices();
         }
 
-        public Device[] GetConnectedDevices(bool ReFlash)
+        public Device[] GetConnectedDevices(bool refresh)
         {
-            if (ReFlash)
+            if (refresh)
             {
                 UsbCore.UsbDeviceManager.RefreshDevices();
             }
@@ -694,14 +691,14 @@ namespace AdbAdapter
         /// </summary>
         public void DeviceChanged(object sender)
         {
-            while (isFlash)
+            while (needRefresh)
             {
                 lock (getConnectedDevicesLock)
                 {
                     // Clearing the flag at the start of each pass lets WndProc signal that another
                     // change arrived. When a message sets it back to true, the loop runs one more
                     // pass instead of starting a second thread.
-                    isFlash = false;
+                    needRefresh = false;
                 }
                 try
                 {
@@ -715,7 +712,7 @@ namespace AdbAdapter
                         {
                             foreach (Device device in devices)
                             {
-                                waitDevice(new DeviceEventArgs(device));
+                                raiseDeviceInsert(new DeviceEventArgs(device));
                             }
                         }
                     }
@@ -723,7 +720,7 @@ namespace AdbAdapter
                     {
                         foreach (Device device in devices)
                         {
-                            removeDevice(new DeviceEventArgs(device));
+                            raiseDeviceExtract(new DeviceEventArgs(device));
                         }
                     }
                 }
@@ -734,7 +731,7 @@ namespace AdbAdapter
             lock (getConnectedDevicesLock)
             {
                 // Rearms the flag so the next WM_DEVICECHANGE starts a new worker thread.
-                isFlash = true;
+                needRefresh = true;
             }
         }
 
@@ -747,18 +744,18 @@ namespace AdbAdapter
                 {
                     // Only one scan thread is started per burst. Messages arriving while it runs
                     // just request another pass.
-                    if (isFlash)
+                    if (needRefresh)
                     {
-                        flashDevice = new Thread(new ParameterizedThreadStart(DeviceChanged));
+                        refreshThread = new Thread(new ParameterizedThreadStart(DeviceChanged));
                         // As a background thread it does not keep the process alive at exit.
-                        flashDevice.IsBackground = true;
-                        flashDevice.Start();
+                        refreshThread.IsBackground = true;
+                        refreshThread.Start();
                     }
                     else
                     {
                         lock (getConnectedDevicesLock)
                         {
-                            isFlash = true;
+                            needRefresh = true;
                         }
                     }
                 }
@@ -768,7 +765,7 @@ namespace AdbAdapter
             }
         }
 
-        private void waitDevice(DeviceEventArgs e)
+        private void raiseDeviceInsert(DeviceEventArgs e)
         {
             if (DeviceInsert != null)
             {
@@ -776,7 +773,7 @@ namespace AdbAdapter
             }
         }
 
-        private void removeDevice(DeviceEventArgs e)
+        private void raiseDeviceExtract(DeviceEventArgs e)
         {
             if (DeviceExtract != null)
             {

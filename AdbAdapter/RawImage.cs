@@ -28,11 +28,11 @@ namespace AdbAdapter {
             if (version == 16) {
                 // 16 bit image data
                 bpp = 16;
-                size = ScreenSyncUtility.GetBigInt(buf, offset);
+                size = ScreenSyncUtility.GetLittleEndianInt(buf, offset);
                 offset += 4;
-                width = ScreenSyncUtility.GetBigInt(buf, offset);
+                width = ScreenSyncUtility.GetLittleEndianInt(buf, offset);
                 offset += 4;
-                height = ScreenSyncUtility.GetBigInt(buf, offset);
+                height = ScreenSyncUtility.GetLittleEndianInt(buf, offset);
 
                 red_offset = 11;
                 red_length = 5;
@@ -43,30 +43,30 @@ namespace AdbAdapter {
                 alpha_offset = 0;
                 alpha_length = 0;
             } else if (version == 1) {
-                bpp = ScreenSyncUtility.GetBigInt(buf, offset);
+                bpp = ScreenSyncUtility.GetLittleEndianInt(buf, offset);
                 offset += 4;
-                size = ScreenSyncUtility.GetBigInt(buf, offset);
+                size = ScreenSyncUtility.GetLittleEndianInt(buf, offset);
                 offset += 4;
-                width = ScreenSyncUtility.GetBigInt(buf, offset);
+                width = ScreenSyncUtility.GetLittleEndianInt(buf, offset);
                 offset += 4;
-                height = ScreenSyncUtility.GetBigInt(buf, offset);
+                height = ScreenSyncUtility.GetLittleEndianInt(buf, offset);
                 offset += 4;
                 // In this header the blue fields come before the green ones.
-                red_offset = ScreenSyncUtility.GetBigInt(buf, offset);
+                red_offset = ScreenSyncUtility.GetLittleEndianInt(buf, offset);
                 offset += 4;
-                red_length = ScreenSyncUtility.GetBigInt(buf, offset);
+                red_length = ScreenSyncUtility.GetLittleEndianInt(buf, offset);
                 offset += 4;
-                blue_offset = ScreenSyncUtility.GetBigInt(buf, offset);
+                blue_offset = ScreenSyncUtility.GetLittleEndianInt(buf, offset);
                 offset += 4;
-                blue_length = ScreenSyncUtility.GetBigInt(buf, offset);
+                blue_length = ScreenSyncUtility.GetLittleEndianInt(buf, offset);
                 offset += 4;
-                green_offset = ScreenSyncUtility.GetBigInt(buf, offset);
+                green_offset = ScreenSyncUtility.GetLittleEndianInt(buf, offset);
                 offset += 4;
-                green_length = ScreenSyncUtility.GetBigInt(buf, offset);
+                green_length = ScreenSyncUtility.GetLittleEndianInt(buf, offset);
                 offset += 4;
-                alpha_offset = ScreenSyncUtility.GetBigInt(buf, offset);
+                alpha_offset = ScreenSyncUtility.GetLittleEndianInt(buf, offset);
                 offset += 4;
-                alpha_length = ScreenSyncUtility.GetBigInt(buf, offset);
+                alpha_length = ScreenSyncUtility.GetLittleEndianInt(buf, offset);
             } else {
                 return false;
             }

@@ -37,7 +37,7 @@ namespace AdbAdapter
         private byte[] ID_DONE;
         private byte[] ID_SEND;
 
-        private AdbTransport mAdbProtocol;
+        private AdbTransport mAdbTransport;
         private int lastErrorCode;
         private byte[] buf;
 
@@ -54,7 +54,7 @@ namespace AdbAdapter
             ID_DONE = new byte[] { (byte)'D', (byte)'O', (byte)'N', (byte)'E' };
             ID_SEND = new byte[] { (byte)'S', (byte)'E', (byte)'N', (byte)'D' };
 
-            mAdbProtocol = new AdbTransport(serialNumber);
+            mAdbTransport = new AdbTransport(serialNumber);
         }
 
         /// <summary>
@@ -65,16 +65,16 @@ namespace AdbAdapter
         {
             try
             {
-                if (!mAdbProtocol.CVNxREmsSb() && !mAdbProtocol.NQpxyNnHr2())
+                if (!mAdbTransport.IsConnected() && !mAdbTransport.Connect())
                 {
                     return false;
                 }
                 // The sync command has to be accepted before any RECV or SEND message is sent on
                 // this transport.
-                byte[] request = mAdbProtocol.J3cxvjmkaU(AdbTransport.ADB_COMMAND_SYNC);
-                mAdbProtocol.qXixihaOPJ(request, -1);
+                byte[] request = mAdbTransport.FormAdbRequest(AdbTransport.ADB_COMMAND_SYNC);
+                mAdbTransport.Write(request, -1);
 
-                if (!mAdbProtocol.F0rxFg2yRn())
+                if (!mAdbTransport.ReadOkay())
                 {
                     return false;
                 }
@@ -92,14 +92,14 @@ namespace AdbAdapter
         /// </summary>
         public void close()
         {
-            if (mAdbProtocol != null)
+            if (mAdbTransport != null)
             {
                 try
                 {
-                    mAdbProtocol.eEjx2h784t();
+                    mAdbTransport.Close();
                 }
                 catch (IOException e) { }
-                mAdbProtocol = null;
+                mAdbTransport = null;
             }
         }
 
@@ -126,11 +126,11 @@ namespace AdbAdapter
                 data = packNamePathRequest(ID_RECV, request);
 
                 // send the request
-                mAdbProtocol.qXixihaOPJ(data, -1);
+                mAdbTransport.Write(data, -1);
 
                 // The first 8-byte header is read here, so the loop below always begins with a
                 // header already in reply.
-                mAdbProtocol.GDtxawRDvN(reply, reply.Length);
+                mAdbTransport.Read(reply, reply.Length);
                 if (!isMatched(reply, ID_DATA) && !isMatched(reply, ID_DONE))
                 {
                     lastErrorCode = 5002;
@@ -177,7 +177,7 @@ namespace AdbAdapter
 
                     // The length sits in bytes 4 to 7 of the DATA header; anything over
                     // SYNC_DATA_MAX would overflow buffer.
-                    int readbytesCount = mAdbProtocol.YuExXodoGo(reply, 4);
+                    int readbytesCount = mAdbTransport.GetLittleEndianInt(reply, 4);
                     if (readbytesCount > SYNC_DATA_MAX)
                     {
                         lastErrorCode = 5011;
@@ -185,10 +185,10 @@ namespace AdbAdapter
                         return false;
                     }
 
-                    mAdbProtocol.GDtxawRDvN(buffer, readbytesCount);
+                    mAdbTransport.Read(buffer, readbytesCount);
                     // The next header is read before the chunk is written, so the loop test always
                     // sees the header that follows the chunk.
-                    mAdbProtocol.GDtxawRDvN(reply, reply.Length);
+                    mAdbTransport.Read(reply, reply.Length);
 
                     output.Write(buffer, 0, readbytesCount);
                     total += readbytesCount;
@@ -245,7 +245,7 @@ namespace AdbAdapter
                 msg = packRequest(ID_SEND, request, 0x1A4);
 
                 // send the request
-                mAdbProtocol.qXixihaOPJ(msg, -1);
+                mAdbTransport.Write(msg, -1);
 
             }
             catch
@@ -293,9 +293,9 @@ namespace AdbAdapter
                         break;
                     }
 
-                    mAdbProtocol.LSsxLmEnn4(readBytes, buf, 4);
+                    mAdbTransport.PutLittleEndianInt(readBytes, buf, 4);
 
-                    mAdbProtocol.qXixihaOPJ(buf, readBytes + 8);
+                    mAdbTransport.Write(buf, readBytes + 8);
 
                     total += readBytes;
                     monitor.advance(total);
@@ -304,14 +304,14 @@ namespace AdbAdapter
                 DateTime t = DateTime.UtcNow;
                 // Seconds since the Unix epoch, used as the file time; for example
                 // 1,700,000,000,500 ms becomes 1,700,000,000.
-                TimeSpan seconds = new TimeSpan(t.Ticks - new DateTime(1970, 1, 1, 0, 0, 0).Ticks);
-                long mtime = (long)seconds.TotalMilliseconds / 1000;
+                TimeSpan sinceEpoch = new TimeSpan(t.Ticks - new DateTime(1970, 1, 1, 0, 0, 0).Ticks);
+                long mtime = (long)sinceEpoch.TotalMilliseconds / 1000;
 
                 msg = getMsg(ID_DONE, (int)mtime);
-                mAdbProtocol.qXixihaOPJ(msg, -1);
+                mAdbTransport.Write(msg, -1);
 
                 byte[] reply = new byte[8];
-                mAdbProtocol.GDtxawRDvN(reply, 8);
+                mAdbTransport.Read(reply, 8);
                 if (!isMatched(reply, ID_OKAY))
                 {
                     // On FAIL, the device's message is read off the stream, which keeps the
@@ -346,13 +346,12 @@ namespace AdbAdapter
         {
             if (isMatched(reply, ID_FAIL))
             {
-                int len = mAdbProtocol.YuExXodoGo(reply, 4);
+                int len = mAdbTransport.GetLittleEndianInt(reply, 4);
                 if (len > 0)
                 {
                     byte[] message = new byte[len];
-                    mAdbProtocol.GDtxawRDvN(message, len);
-                    string msg = Encoding.UTF8.GetString(message, 0, len);
-                    return msg;
+                    mAdbTransport.Read(message, len);
+                    return Encoding.UTF8.GetString(message, 0, len);
                 }
             }
             return null;
@@ -364,7 +363,7 @@ namespace AdbAdapter
         {
             byte[] data = new byte[8];
             Array.Copy(id, 0, data, 0, 4);
-            mAdbProtocol.LSsxLmEnn4(value, data, 4);
+            mAdbTransport.PutLittleEndianInt(value, data, 4);
             return data;
         }
 
@@ -377,7 +376,7 @@ namespace AdbAdapter
             byte[] msg = new byte[8 + request.Length];
 
             Array.Copy(id, 0, msg, 0, ID_RECV.Length);
-            mAdbProtocol.LSsxLmEnn4(request.Length, msg, 4);
+            mAdbTransport.PutLittleEndianInt(request.Length, msg, 4);
             Array.Copy(request, 0, msg, 8, request.Length);
             return msg;
         }
@@ -391,12 +390,12 @@ namespace AdbAdapter
             StringBuilder sb = new StringBuilder();
             sb.Append(",");
             sb.Append(value & 0x1FF);
-            string path = sb.ToString();
+            string mode = sb.ToString();
 
             byte[] end = null;
             try
             {
-                end = Encoding.UTF8.GetBytes(path);
+                end = Encoding.UTF8.GetBytes(mode);
             }
             catch (Exception e)
             {
@@ -406,7 +405,7 @@ namespace AdbAdapter
             byte[] msg = new byte[8 + request.Length + end.Length];
 
             Array.Copy(id, 0, msg, 0, ID_RECV.Length);
-            mAdbProtocol.LSsxLmEnn4(request.Length + end.Length, msg, 4);
+            mAdbTransport.PutLittleEndianInt(request.Length + end.Length, msg, 4);
             Array.Copy(request, 0, msg, 8, request.Length);
             Array.Copy(end, 0, msg, 8 + request.Length, end.Length);
             return msg;

@@ -23,7 +23,7 @@ namespace AdbAdapter
         /// <summary>
         /// 是否已连接并选定了设备
         /// </summary>
-        public bool CVNxREmsSb()
+        public bool IsConnected()
         {
             return mSocket != null && mSocket.Connected;
         }
@@ -31,19 +31,19 @@ namespace AdbAdapter
         /// <summary>
         /// 连接adb服务并选定设备（host:transport:序列号）
         /// </summary>
-        public bool NQpxyNnHr2()
+        public bool Connect()
         {
             mSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             mSocket.Connect("127.0.0.1", 5037);
             mStream = new NetworkStream(mSocket, true);
-            qXixihaOPJ(J3cxvjmkaU(string.Format("host:transport:{0}", mSerialNumber)), -1);
-            return F0rxFg2yRn();
+            Write(FormAdbRequest(string.Format("host:transport:{0}", mSerialNumber)), -1);
+            return ReadOkay();
         }
 
         /// <summary>
         /// adb请求：4位十六进制长度 + 请求文字
         /// </summary>
-        public byte[] J3cxvjmkaU(string request)
+        public byte[] FormAdbRequest(string request)
         {
             return ScreenSyncUtility.FromAdbRequest(request);
         }
@@ -51,7 +51,7 @@ namespace AdbAdapter
         /// <summary>
         /// 写数据，length为-1时写整个数组
         /// </summary>
-        public void qXixihaOPJ(byte[] data, int length)
+        public void Write(byte[] data, int length)
         {
             if (mStream == null)
             {
@@ -63,17 +63,17 @@ namespace AdbAdapter
         /// <summary>
         /// 读4字节应答，OKAY返回true
         /// </summary>
-        public bool F0rxFg2yRn()
+        public bool ReadOkay()
         {
             byte[] reply = new byte[4];
-            GDtxawRDvN(reply, 4);
+            Read(reply, 4);
             return ScreenSyncUtility.Success(reply);
         }
 
         /// <summary>
         /// 读满length字节，连接断开时抛出异常
         /// </summary>
-        public void GDtxawRDvN(byte[] buffer, int length)
+        public void Read(byte[] buffer, int length)
         {
             if (mStream == null)
             {
@@ -94,15 +94,15 @@ namespace AdbAdapter
         /// <summary>
         /// 读offset处的32位小端整数
         /// </summary>
-        public int YuExXodoGo(byte[] buffer, int offset)
+        public int GetLittleEndianInt(byte[] buffer, int offset)
         {
-            return ScreenSyncUtility.GetBigInt(buffer, offset);
+            return ScreenSyncUtility.GetLittleEndianInt(buffer, offset);
         }
 
         /// <summary>
         /// 在offset处写32位小端整数
         /// </summary>
-        public void LSsxLmEnn4(int value, byte[] buffer, int offset)
+        public void PutLittleEndianInt(int value, byte[] buffer, int offset)
         {
             buffer[offset] = (byte)value;
             buffer[offset + 1] = (byte)(value >> 8);
@@ -113,7 +113,7 @@ namespace AdbAdapter
         /// <summary>
         /// 关闭连接
         /// </summary>
-        public void eEjx2h784t()
+        public void Close()
         {
             if (mStream != null)
             {

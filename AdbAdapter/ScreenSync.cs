@@ -194,17 +194,17 @@ namespace AdbAdapter
         }
 
         /// <summary>
-        /// Copies the first SizeOf(strctyp) bytes of data into unmanaged memory and marshals them
+        /// Copies the first SizeOf(structType) bytes of data into unmanaged memory and marshals them
         /// into the type; data must be at least that long.
         /// </summary>
-        private object BytesToStruct(byte[] data,Type strctyp)
+        private object BytesToStruct(byte[] data, Type structType)
         {
-            int nLen = Marshal.SizeOf(strctyp);
+            int nLen = Marshal.SizeOf(structType);
             IntPtr nPtr = Marshal.AllocHGlobal(nLen);
             try
             {
                 Marshal.Copy(data, 0, nPtr, nLen);
-                return Marshal.PtrToStructure(nPtr, strctyp);
+                return Marshal.PtrToStructure(nPtr, structType);
             }
             finally
             {
@@ -215,7 +215,7 @@ namespace AdbAdapter
         /// Returns one frame per call; the header and frame buffer are set up only on the first
         /// frame after connecting, and every later call reuses them.
         /// </summary>
-        public System.Drawing.Image GetScreen()
+        public Image GetScreen()
         {
             if (mConnected == false)
             {
@@ -247,7 +247,7 @@ namespace AdbAdapter
                 return null;
             }
 
-            if (Convert.ToBoolean(mHeaderRead) == false)
+            if (mHeaderRead == false)
             {
                 replyStatus = new byte[4];
                 if (readQueryData(replyStatus, out packetSize) == false)
@@ -257,14 +257,14 @@ namespace AdbAdapter
 
                 // The version field sets how long the rest of the header is; a length of zero or
                 // less means the version is not supported.
-                int version = ScreenSyncUtility.GetBigInt(replyStatus, 0);
-                int width = ScreenSyncUtility.GetHeaderSize(version);
-                if (width <= 0)
+                int version = ScreenSyncUtility.GetLittleEndianInt(replyStatus, 0);
+                int headerSize = ScreenSyncUtility.GetHeaderSize(version);
+                if (headerSize <= 0)
                 {
                     lastErrorCode = 2009;
                     return null;
                 }
-                replyStatus = new byte[width];
+                replyStatus = new byte[headerSize];
                 if (readQueryData(replyStatus, out packetSize) == false)
                 {
                     return null;
@@ -286,7 +286,7 @@ namespace AdbAdapter
                 }
                 // Every frame carries its header again; it was parsed with the first frame, so
                 // the rest of it is read past here.
-                byte[] header = new byte[ScreenSyncUtility.GetHeaderSize(ScreenSyncUtility.GetBigInt(replyStatus, 0))];
+                byte[] header = new byte[ScreenSyncUtility.GetHeaderSize(ScreenSyncUtility.GetLittleEndianInt(replyStatus, 0))];
                 if (_readData(header, header.Length) == false)
                 {
                     return null;
