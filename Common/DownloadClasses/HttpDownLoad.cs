@@ -99,11 +99,11 @@ namespace Common.DownloadClasses
                 }
                 else if (!string.IsNullOrEmpty(FileName) && !string.IsNullOrEmpty(tmpFileName))
                 {
-                    string tmpExtersion = Path.GetExtension(tmpFileName);
+                    string tmpExtension = Path.GetExtension(tmpFileName);
 
-                    if (!Path.GetExtension(this.FileName).Equals(tmpExtersion))
+                    if (!Path.GetExtension(this.FileName).Equals(tmpExtension))
                     {
-                        FileName = string.Format("{0}{1}", Path.GetFileNameWithoutExtension(this.FileName), tmpExtersion);
+                        FileName = string.Format("{0}{1}", Path.GetFileNameWithoutExtension(this.FileName), tmpExtension);
                     }
                 }
 
@@ -147,18 +147,18 @@ namespace Common.DownloadClasses
                     wbResponse = client.GetResponse() as HttpWebResponse;
 
 
-                    if (wbResponse.StatusCode != System.Net.HttpStatusCode.PartialContent)
+                    if (wbResponse.StatusCode != HttpStatusCode.PartialContent)
                     {
                         fs.Close();
                         fs = new FileStream(tmpFilePath, FileMode.Create, FileAccess.ReadWrite, FileShare.None);
                     }
-                    int startPos1 = 0;
+                    int rangeStart = 0;
                     string contentRange = wbResponse.Headers["Content-Range"];
                     if (!string.IsNullOrEmpty(contentRange))
                     {
                         contentRange = contentRange.Replace("bytes ", "");
                         contentRange = contentRange.Substring(0, contentRange.IndexOf("-"));
-                        startPos1 = Convert.ToInt32(contentRange);
+                        rangeStart = Convert.ToInt32(contentRange);
                     }
                     total = wbResponse.ContentLength <= 0 ? -100 : wbResponse.ContentLength;
 
@@ -176,9 +176,7 @@ namespace Common.DownloadClasses
                             fs.Write(bt, 0, size);
                             fs.Flush();
                             perSize += size;
-                            int tmpPer = 0;
-
-                            tmpPer = perSize + startPos1;
+                            int tmpPer = perSize + rangeStart;
                             if (total == -100)
                             {
                                 tmpPer = tmpSize + 1;
@@ -187,8 +185,8 @@ namespace Common.DownloadClasses
                                     tmpPer = 60;
                                 }
                             }
-                            DownLoadState tmpDowlaodState = new DownLoadState(DownLoadUrl, DownLoadUrl, filePath, filePath, tmpPer, total + startPos1, bt);
-                            DownLoadEventArgs e = new DownLoadEventArgs(tmpDowlaodState);
+                            DownLoadState downLoadState = new DownLoadState(DownLoadUrl, DownLoadUrl, filePath, filePath, tmpPer, total + rangeStart, bt);
+                            DownLoadEventArgs e = new DownLoadEventArgs(downLoadState);
                             this.OnDataReceive(e);
                             if (total != -100 && perSize >= total)
                             {
@@ -201,8 +199,8 @@ namespace Common.DownloadClasses
                             {
                                 throw new Exception("download fail");
                             }
-                            DownLoadState tmpDowlaodState = new DownLoadState(DownLoadUrl, DownLoadUrl, filePath, filePath, 80, -100, bt);
-                            DownLoadEventArgs e = new DownLoadEventArgs(tmpDowlaodState); this.OnDataReceive(e);
+                            DownLoadState downLoadState = new DownLoadState(DownLoadUrl, DownLoadUrl, filePath, filePath, 80, -100, bt);
+                            DownLoadEventArgs e = new DownLoadEventArgs(downLoadState); this.OnDataReceive(e);
                             break;
                         }
                         tmpSize++;

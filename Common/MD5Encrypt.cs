@@ -14,10 +14,9 @@ namespace Common
         /// <returns></returns>
         public static string Encrypt(string str)
         {
-            string pwd = str;
             string strTemp = "";
             MD5 md5 = MD5.Create();
-            byte[] byteNew = md5.ComputeHash(Encoding.UTF8.GetBytes(pwd));
+            byte[] byteNew = md5.ComputeHash(Encoding.UTF8.GetBytes(str));
 
             for (int i = 0; i < byteNew.Length; i++)
             {
@@ -46,7 +45,6 @@ namespace Common
             {
                 ret.AppendFormat("{0:X2}", b);
             }
-            ret.ToString();
             return ret.ToString();
         }
 
@@ -63,22 +61,19 @@ namespace Common
             byte[] inputByteArray = new byte[strDecrypt.Length / 2];
             for (int x = 0; x < strDecrypt.Length / 2; x++)
             {
-                int i = (Convert.ToInt32(strDecrypt.Substring(x * 2, 2), 16));
-                inputByteArray[x] = (byte)i;
+                inputByteArray[x] = Convert.ToByte(strDecrypt.Substring(x * 2, 2), 16);
             }
 
-            des.Key = ASCIIEncoding.ASCII.GetBytes(sKey);
-            des.IV = ASCIIEncoding.ASCII.GetBytes(sKey);
+            des.Key = Encoding.ASCII.GetBytes(sKey);
+            des.IV = Encoding.ASCII.GetBytes(sKey);
 
             System.IO.MemoryStream ms = new System.IO.MemoryStream();
             CryptoStream cs = new CryptoStream(ms, des.CreateDecryptor(), CryptoStreamMode.Write);
 
             cs.Write(inputByteArray, 0, inputByteArray.Length);
             cs.FlushFinalBlock();
-            StringBuilder ret = new StringBuilder();
 
-            return System.Text.Encoding.Default.GetString(ms.ToArray());
-        
+            return Encoding.Default.GetString(ms.ToArray());
         }
     }
 }

@@ -73,7 +73,7 @@ namespace Common
   Int32 dwLogonType,
   Int32 dwLogonProvider,
   ref IntPtr phToken);
-public static void Execute(string File)
+        public static void Execute(string file)
         {
             try
             {
@@ -86,7 +86,7 @@ public static void Execute(string File)
                 if (LogonUser("auser", "mydomain", "<password>",
                     LOGON32_LOGON_INTERACTIVE, 0, ref hToken))
                 {
-                    bool Res = CreateProcessAsUser(hToken, File, null, IntPtr.Zero, IntPtr.Zero, false, 0, IntPtr.Zero, null, ref si, out pi);
+                    CreateProcessAsUser(hToken, file, null, IntPtr.Zero, IntPtr.Zero, false, 0, IntPtr.Zero, null, ref si, out pi);
                 }
             }
             catch (Exception)

@@ -30,8 +30,8 @@ namespace Common
                 {
                     // An empty node counts as missing, so the element is created before its text
                     // is set.
-                    string nodeName = SystemInfo.m_XmlManager.GetInnerText("root/RememberCloseChoice", "");
-                    if (string.IsNullOrEmpty(nodeName))
+                    string nodeText = SystemInfo.m_XmlManager.GetInnerText("root/RememberCloseChoice", "");
+                    if (string.IsNullOrEmpty(nodeText))
                     {
                         SystemInfo.m_XmlManager.CreateElement("RememberCloseChoice");
                     }
@@ -83,7 +83,7 @@ namespace Common
                 SystemInfo.m_XmlManager = new XmlController();
                 // Load is called with true, which may create a missing file. If it still fails,
                 // the manager is dropped so the setter does nothing.
-                if ( SystemInfo.m_XmlManager.Load(SystemInfo.m_FilePath, true))
+                if (SystemInfo.m_XmlManager.Load(SystemInfo.m_FilePath, true))
                 {
                     SystemInfo.m_Operate = SystemInfo.m_XmlManager.GetInnerText("root/RememberCloseChoice", "min");
                 }
@@ -95,7 +95,7 @@ namespace Common
             catch (Exception ex)
             {
                 SystemInfo.m_XmlManager = null;
-                LogManager.WriteLog(0x9c5, Entity.ErrorNoteStruct.ErrorSource.COMMON, @"Common+SystemInfo.cs", ex.Message);
+                LogManager.WriteLog(2501, Entity.ErrorNoteStruct.ErrorSource.COMMON, @"Common+SystemInfo.cs", ex.Message);
             }
         }
 

@@ -11,10 +11,10 @@ namespace Common.DownLoadManager
         /// <returns></returns>
         public static bool CheckExsitUpdate()
         {
-            string errInfo = "";
+            string mainAppExe = "";
             AutoUpdate.AppUpdater updater = new AutoUpdate.AppUpdater();
             List<AutoUpdate.UpdateFile> filesList;
-            if (!updater.CheckForUpdate(ref errInfo, out  filesList))
+            if (!updater.CheckForUpdate(ref mainAppExe, out filesList))
             {
                 throw new ApplicationException("无法取得更新列表");
             }

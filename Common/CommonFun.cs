@@ -24,18 +24,18 @@ namespace Common
             execList = new List<string>();
             if (File.Exists(filePath))
             {
-                string extraFileName = filePath.Substring(0, filePath.LastIndexOf('.'));
-                UnZipManager.UnZipFile(filePath, extraFileName);
+                string extractFolder = filePath.Substring(0, filePath.LastIndexOf('.'));
+                UnZipManager.UnZipFile(filePath, extractFolder);
                 IDriverInstall di = new DriverInstall();
 
                 //安装驱动
-                string[] fileInfs = Directory.GetFiles(extraFileName, "*.inf", SearchOption.AllDirectories);
+                string[] fileInfs = Directory.GetFiles(extractFolder, "*.inf", SearchOption.AllDirectories);
                 foreach (string strFile in fileInfs)
                 {
                     di.Install(strFile, pid, vid);
                 }
                 //安装程序
-                string[] fileExes = Directory.GetFiles(extraFileName, "*.exe", SearchOption.AllDirectories);
+                string[] fileExes = Directory.GetFiles(extractFolder, "*.exe", SearchOption.AllDirectories);
                 foreach (string strFile in fileExes)
                 {
                     string fileName = Path.GetFileNameWithoutExtension(strFile);
@@ -43,7 +43,7 @@ namespace Common
                     RunExec(strFile.ToLower());
                 }
 
-                string[] fileMsi = Directory.GetFiles(extraFileName, "*.msi", SearchOption.AllDirectories);
+                string[] fileMsi = Directory.GetFiles(extractFolder, "*.msi", SearchOption.AllDirectories);
                 foreach (string strFile in fileMsi)
                 {
                     RunExec(strFile);
@@ -67,11 +67,7 @@ namespace Common
         public static string BuiltDeviceInfo(string phoneDesc, string imei, string imis, string mem_ph, string mem_sd, string os,
             string resolution)
         {
-            string extraInfo = "";
-
-            string extraInfoFormat = "PhoneDesc:{0}|Imei:{1}|Imis:{2}|mem_ph:{3}|mem_sd:{4}|OS:{5}|Resolution:{6}";
-            extraInfo = string.Format(extraInfoFormat, phoneDesc, imei, imis, mem_ph, mem_sd, os, resolution);
-            return extraInfo;
+            return string.Format(EnumAndConsts.StrPhoneDetail, phoneDesc, imei, imis, mem_ph, mem_sd, os, resolution);
         }
 
         /// <summary>
@@ -91,12 +87,12 @@ namespace Common
                 return null;
             }
             int posIndex = callBackUrl.IndexOf(paraName) + paraName.Length + 1;
-            string pccode = callBackUrl.Substring(posIndex);
-            if (pccode.Contains("&"))
+            string paramValue = callBackUrl.Substring(posIndex);
+            if (paramValue.Contains("&"))
             {
-                pccode = pccode.Substring(0, pccode.IndexOf('&'));
+                paramValue = paramValue.Substring(0, paramValue.IndexOf('&'));
             }
-            return pccode.Trim();
+            return paramValue.Trim();
         }
     }
 }
