@@ -42,7 +42,7 @@ namespace Com.prinenor.BririLin
         private frm_splash splash = null;
         private System.Windows.Forms.Timer m_UpdateCacheApp;
         private bool   m_ConnectedPhone=false;//是否已经连接上
-        private delegate void DelDelateDevices(bool ReFlashDevice);
+        private delegate void DelDelateDevices(bool refreshDevice);
 
         #endregion 变量声明
 
@@ -295,20 +295,20 @@ namespace Com.prinenor.BririLin
             AsynDisConnectDevice(true);
         }
 
-        public void AsynDisConnectDevice(bool ReflashDecices)
+        public void AsynDisConnectDevice(bool refreshDevices)
         {
             // USB and long-connection callbacks may arrive off the UI thread. BeginInvoke moves
             // the teardown onto the UI thread and returns without waiting.
-            this.BeginInvoke(new DelDelateDevices(DisConnectDevice), new object[] { ReflashDecices });
+            this.BeginInvoke(new DelDelateDevices(DisConnectDevice), new object[] { refreshDevices });
         }
 
-        private void DisConnectDevice(bool ReFlashDevice)
+        private void DisConnectDevice(bool refreshDevice)
         {
             CurrentDeviceDetailInfo.ClearDeviceInfo();
             uC_Content_Welcome.ColoseNowConnect();
             uC_LoadPage.ColoseNowConnect();
             m_ConnectedPhone = false;
-            Disconnect(ReFlashDevice);
+            Disconnect(refreshDevice);
         }
 
         private void DisConnectDevice()
@@ -991,7 +991,7 @@ namespace Com.prinenor.BririLin
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Disconnect(bool ReFlashDevice)
+        private void Disconnect(bool refreshDevice)
         {
             // The state is reset to NONE first, so USB events arriving during teardown take the
             // NONE branch.
@@ -1010,7 +1010,7 @@ namespace Com.prinenor.BririLin
                 }
             }
             SwitchContentPanel(uC_Content_Welcome);
-            uC_Content_Welcome.GetNewdevice(ReFlashDevice);
+            uC_Content_Welcome.GetNewdevice(refreshDevice);
             SystemInfo.OpenAppInfo = "";
             // Task removal and silent-install cancel run through a BackWorker. The completion
             // handler then refreshes the task list. Errors in both are discarded.
@@ -1304,7 +1304,7 @@ namespace Com.prinenor.BririLin
         /// <param name="e"></param>
         private void uc_MusicAddComplentEvent(object sender, EventArgs e)
         {
-            uC_Content_Music.SetReflashMusic();
+            uC_Content_Music.SetRefreshMusic();
         }
         /// <summary>
         /// 图书上传成功后拉取接口刷新列表

@@ -29,7 +29,7 @@ namespace Com.prinenor.BririLin
         private AutoResetEvent m_ResetEvent;
         private bool m_AllChecked;
 
-        private bool m_Reflash;
+        private bool m_Refresh;
         private bool m_Connect;
 
         #region instance method
@@ -48,14 +48,14 @@ namespace Com.prinenor.BririLin
             }
 
             m_AllChecked = false;
-            m_Reflash = false;
+            m_Refresh = false;
             m_Connect = false;
             m_ResetEvent = new AutoResetEvent(false);
             this.m_NowType = -1;
         }
         public override void JumpDo()
         {
-            if (this.m_Reflash)
+            if (this.m_Refresh)
             {
                 // The whole-phone list is selected before loading starts. Otherwise GetData would
                 // cancel its result and the grid would stay empty.
@@ -70,7 +70,7 @@ namespace Com.prinenor.BririLin
                 this.pb_waiting.Show();
                 // This is cleared so that later visits keep the cached lists until the next
                 // Connect.
-                this.m_Reflash = false;
+                this.m_Refresh = false;
             }
         }
         public override void Reset()
@@ -139,7 +139,7 @@ namespace Com.prinenor.BririLin
             panel_outlook_notconnected.Visible = false;
             panel_outlook_mobile.Visible = true;
             // The lists are loaded on the next JumpDo, not here.
-            this.m_Reflash = true;
+            this.m_Refresh = true;
             this.m_AllChecked = false;
         }
 

@@ -41,7 +41,7 @@ namespace Com.prinenor.BririLin
 		BackWorker m_GetDataWorker;
 		BackWorker m_ExportDataWorker;
 		BackWorker m_AddDataWorker;
-		private bool m_FistReflash;
+		private bool m_FirstRefresh;
 		private UC_OutlookBar m_SelectBar;
 		private delegate void ReflshData();
 		/// <summary>
@@ -106,12 +106,12 @@ namespace Com.prinenor.BririLin
             InitializeComponent();
             dataHelper = new MusicDataHelper();
             m_SelectBar = null;
-            m_FistReflash = false;
+            m_FirstRefresh = false;
             m_AllChecked = false;
             m_Connect = false;
         }
 
-        public void SetReflashMusic()
+        public void SetRefreshMusic()
         {
             // Null sender and args are fine here because CompletedUpLoad never reads them.
             CompletedUpLoad(null, null);
@@ -123,12 +123,12 @@ namespace Com.prinenor.BririLin
         /// </summary>
         public override void JumpDo()
         {
-            if (m_FistReflash)
+            if (m_FirstRefresh)
             {
                 // Simulating the bar click reloads the list only because m_SelectBar was cleared
                 // beforehand. Otherwise the same-bar check would skip the load.
                 uC_OutlookBar_whole_Click(uC_OutlookBar_whole, null);
-                m_FistReflash = false;
+                m_FirstRefresh = false;
             }
         }
 
@@ -204,7 +204,7 @@ namespace Com.prinenor.BririLin
             this.btn_installNewApp.Enabled = true;
             this.panel_outlook_notconnected.Visible = false;
             this.panel_outlook_mobile.Visible = true;
-            m_FistReflash = true;
+            m_FirstRefresh = true;
             m_AllChecked = false;
         }
 
@@ -355,7 +355,7 @@ namespace Com.prinenor.BririLin
                             {
                                 // While hidden, the reload is deferred to JumpDo. Clearing
                                 // m_SelectBar stops the same-bar check from skipping it.
-                                m_FistReflash = true;
+                                m_FirstRefresh = true;
                                 m_SelectBar = null;
                             }
                         };
@@ -370,7 +370,7 @@ namespace Com.prinenor.BririLin
                     }
                     else
                     {
-                        m_FistReflash = true;
+                        m_FirstRefresh = true;
                         m_SelectBar = null;
                     }
                 }

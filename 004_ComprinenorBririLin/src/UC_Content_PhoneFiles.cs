@@ -22,7 +22,7 @@ namespace Com.prinenor.BririLin
         private readonly string m_Kind;
         private readonly string m_Filter;
         private bool m_Connected;
-        private bool m_Reflash = true;
+        private bool m_Refresh = true;
         private bool m_Loading;
 
         protected UC_Content_PhoneFiles(string kind, string filter)
@@ -50,7 +50,7 @@ namespace Com.prinenor.BririLin
         {
             base.Connect();
             m_Connected = true;
-            m_Reflash = true;
+            m_Refresh = true;
         }
 
         public override void Disconnect()
@@ -66,7 +66,7 @@ namespace Com.prinenor.BririLin
         public override void JumpDo()
         {
             base.JumpDo();
-            if (m_Connected && m_Reflash)
+            if (m_Connected && m_Refresh)
             {
                 Reload();
             }
@@ -77,7 +77,7 @@ namespace Com.prinenor.BririLin
         /// </summary>
         protected void RefreshFromTask()
         {
-            m_Reflash = true;
+            m_Refresh = true;
             BeginInvoke(new MethodInvoker(() => { if (Visible && m_Connected) Reload(); }));
         }
 
@@ -87,7 +87,7 @@ namespace Com.prinenor.BririLin
             {
                 return;
             }
-            m_Reflash = false;
+            m_Refresh = false;
             m_Loading = true;
             BackWorker loadWorker = new BackWorker(null, (s, e) =>
             {

@@ -135,7 +135,7 @@ namespace Com.prinenor.WinForms.UserControls
 
                     // Only devices that adb does not report are checked for a pending driver
                     // install. A nonzero result means the install is still running, the same test
-                    // ReflashDevices waits on. install must be non-null whenever such a device is
+                    // RefreshDevices waits on. install must be non-null whenever such a device is
                     // listed.
                     if (false == mydevinfo.DebugOn)
                     {
@@ -186,17 +186,17 @@ namespace Com.prinenor.WinForms.UserControls
                         string[] cutstr = str.Split('|');
                         if (null != cutstr && 2 <= cutstr.Length)
                         {
-                            DeviceEx f13778dev = new DeviceEx();
-                            f13778dev.Available = true;
-                            f13778dev.Manufacturer = cutstr[0];
+                            DeviceEx adbDevice = new DeviceEx();
+                            adbDevice.Available = true;
+                            adbDevice.Manufacturer = cutstr[0];
                             // The serial also fills Manufacturer because the title text is drawn
                             // from Manufacturer.
-                            f13778dev.SerialNumber = f13778dev.Manufacturer;
+                            adbDevice.SerialNumber = adbDevice.Manufacturer;
 
                             mydevinfo = new DeviceConnectInfo();
                             //默认手机设备系统已经安装了相关驱动
                             mydevinfo.IsInstallDriver = false;
-                            mydevinfo.PhoneDevice = f13778dev;
+                            mydevinfo.PhoneDevice = adbDevice;
                             mydevinfo.DebugOn = true;
                             mydevinfo.OnLine = true;
                             if (cutstr[1].Trim().Equals("offline", StringComparison.CurrentCultureIgnoreCase))
@@ -240,7 +240,7 @@ namespace Com.prinenor.WinForms.UserControls
                 {
                     listdev = BLLUSB.Usb.GetDeviceList(true);
 
-                    deviceList = ReflashDevices(ref listdev, install);
+                    deviceList = RefreshDevices(ref listdev, install);
                 }
                 if (null == deviceList || 0 >= deviceList.Count)
                 {
@@ -281,7 +281,7 @@ namespace Com.prinenor.WinForms.UserControls
         /// 重新扫描设备。判断当前信息是否是最新的
         /// 如果新插入设备，需要安装驱动，则等待该设备驱动安装；安装完毕重新扫描设备
         /// </summary>
-        public List<DeviceConnectInfo> ReflashDevices(ref List<DeviceEx> listdev, IDriverInstall install)
+        public List<DeviceConnectInfo> RefreshDevices(ref List<DeviceEx> listdev, IDriverInstall install)
         {
             // Blocks the calling thread while drivers install, polling every second. Returns null
             // if the user cancels the prompt. listdev is replaced by the rescan, so the caller
@@ -317,7 +317,7 @@ namespace Com.prinenor.WinForms.UserControls
                 WaitForWindowsInstallDriver.Instance.CloseMe(this.ParentForm);
                 listdev = BLLUSB.Usb.GetDeviceList(true);
                 // Repeats until a scan finds no row waiting on a driver.
-                return ReflashDevices(ref listdev, install);
+                return RefreshDevices(ref listdev, install);
             }
             else
             {
