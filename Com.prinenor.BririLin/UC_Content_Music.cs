@@ -508,10 +508,10 @@ namespace Com.prinenor.BririLin
                         musicData.Add(data);
                     }
                 }
-                WorkerData data1;
-                data1.SavePath = fbdFile.SelectedPath;
-                data1.data = musicData.ToArray();
-                m_ExportDataWorker = new BackWorker(data1, new BackWorker.DoWorkHandler(ExportMusicDo),
+                WorkerData workerData;
+                workerData.SavePath = fbdFile.SelectedPath;
+                workerData.data = musicData.ToArray();
+                m_ExportDataWorker = new BackWorker(workerData, new BackWorker.DoWorkHandler(ExportMusicDo),
                     new BackWorker.ProgressChangedHandler(ExportMusicProgress), new BackWorker.RunWorkerCompletedEventHandler(ExportMusicCompleted));
                 m_ExportDataWorker.Start();
                 this.uC_ProgressMsg.ShowMe(this);

@@ -243,7 +243,7 @@ namespace Com.prinenor.BririLin
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new EventHandler((param0, param1) =>
+                this.Invoke(new EventHandler(delegate
                 {
                     (this.ParentForm as Frm_Main).AddTask(path);
                 }));

@@ -16,45 +16,15 @@ namespace Com.prinenor.BririLin
     public class UC_DownloadTask<T>:TaskWork
     {
         AppDownLoadManager<T> appManager;
-        private EventHandler<IntallAppEventArgs> ce;
         DownErrorDo ErrorDo;
         private T m_appDownDetail;
         private string m_PackageName;
         private DownLoadNote.InstallSource m_DownSource;
         /// <summary>
-        /// Lock-free add and remove: the combine is retried until no other thread has replaced ce
-        /// in between, so concurrent subscriptions are not lost.
+        /// A field-like event: its add and remove are lock-free, so concurrent subscriptions are
+        /// not lost.
         /// </summary>
-        public event EventHandler<IntallAppEventArgs> upAppEvent
-        {
-            add
-            {
-
-                EventHandler<IntallAppEventArgs> eventSender = ce;
-                EventHandler<IntallAppEventArgs> eventSender2;
-                do
-                {
-                    eventSender2 = eventSender;
-                    EventHandler<IntallAppEventArgs> value2 = (EventHandler<IntallAppEventArgs>)
-                    Delegate.Combine(eventSender2, value);
-                    eventSender = System.Threading.Interlocked.CompareExchange(ref ce, value2, eventSender2);
-                } while (eventSender != eventSender2);
-            }
-
-            remove
-            {
-                EventHandler<IntallAppEventArgs> eventSender = ce;
-                EventHandler<IntallAppEventArgs> eventSender2;
-                do
-                {
-                    eventSender2 = eventSender;
-                    EventHandler<IntallAppEventArgs> value2 = (EventHandler<IntallAppEventArgs>)
-                    Delegate.Remove(eventSender2, value);
-                    eventSender = System.Threading.Interlocked.CompareExchange(ref ce, value2, eventSender2);
-                } while (eventSender != eventSender2);
-            }
-
-        }
+        public event EventHandler<IntallAppEventArgs> upAppEvent;
         string downloadKey = Guid.NewGuid().ToString();
 
         public UC_DownloadTask(T downloadDetail, string appId, string UserId, string packageName, string taskTitle, int isForce, DownLoadNote.InstallSource inSource, DownErrorDo errorDo, params string[] callbackUrls)
@@ -121,8 +91,8 @@ namespace Com.prinenor.BririLin
             }
             // BeginInvoke runs listeners on a thread-pool thread, so handlers that touch controls
             // must marshal to the UI thread. It takes one listener at a time.
-            if (ce != null)
-                foreach (EventHandler<IntallAppEventArgs> listener in ce.GetInvocationList())
+            if (upAppEvent != null)
+                foreach (EventHandler<IntallAppEventArgs> listener in upAppEvent.GetInvocationList())
                     listener.BeginInvoke(this, new IntallAppEventArgs(UserData, m_PackageName, isScuess, m_DownSource), null, null);
             Complate();
         }

@@ -32,14 +32,14 @@ namespace Com.prinenor.BririLin
         private PictureBox pictureBox1;
         private PictureBox pictureBox2;
         private Label label1;
-        private BackWorker m_InatallDriver;
+        private BackWorker m_InstallDriver;
         private PanelEx panel1;
         private PanelEx panel2;
 
         public InstallDeviceDriver()
         {
             this.InitializeComponent();
-            this.m_InatallDriver = null;
+            this.m_InstallDriver = null;
             this.m_DriverManager = new DriverUpdateManager();
         }
 
@@ -60,13 +60,10 @@ namespace Com.prinenor.BririLin
         {
             if (base.InvokeRequired)
             {
-                EventHandler method = null;
-                if (method == null)
+                EventHandler method = delegate
                 {
-                    method = delegate (object param0, EventArgs param1) {
-                        ((Frm_Main)base.ParentForm).GoToUpLadUnKnownDevices(device);
-                    };
-                }
+                    ((Frm_Main)base.ParentForm).GoToUpLadUnKnownDevices(device);
+                };
                 base.Invoke(method);
             }
             else
@@ -84,7 +81,7 @@ namespace Com.prinenor.BririLin
         {
             // Going back cancels and drops the worker; one that then ends outside its
             // cancellation checks is treated as cancelled too.
-            if (!e.Cancelled && this.m_InatallDriver != null)
+            if (!e.Cancelled && this.m_InstallDriver != null)
             {
                 if (e.Result != null)
                 {
@@ -129,9 +126,9 @@ namespace Com.prinenor.BririLin
             base.SuspendLayout();
             this.panel1.Controls.Add(this.uC_Goback);
             this.panel1.Controls.Add(this.panel2);
-            this.panel1.Location = new Point(0x8b, 0x1a);
+            this.panel1.Location = new Point(139, 26);
             this.panel1.Name = "panel1";
-            this.panel1.Size = new Size(0x23f, 0x1d4);
+            this.panel1.Size = new Size(575, 468);
             this.panel1.TabIndex = 0;
             this.uC_Goback.BackColor = Color.Transparent;
             this.uC_Goback.BackgroundImageLayout = ImageLayout.None;
@@ -140,9 +137,9 @@ namespace Com.prinenor.BririLin
             this.uC_Goback.ImDown = Resources.gobanc_click;
             this.uC_Goback.ImEnabled = Resources.goback;
             this.uC_Goback.ImHover = Resources.goback_hover;
-            this.uC_Goback.Location = new Point(0xd5, 0x15a);
+            this.uC_Goback.Location = new Point(213, 346);
             this.uC_Goback.Name = "uC_Goback";
-            this.uC_Goback.Size = new Size(0x8d, 40);
+            this.uC_Goback.Size = new Size(141, 40);
             this.uC_Goback.TabIndex = 2;
             this.uC_Goback.OnButtonClicked += new EventHandler<EventArgs>(this.uC_Goback_OnButtonClicked);
             this.panel2.Controls.Add(this.pictureBox2);
@@ -151,27 +148,27 @@ namespace Com.prinenor.BririLin
             this.panel2.Dock = DockStyle.Top;
             this.panel2.Location = new Point(0, 0);
             this.panel2.Name = "panel2";
-            this.panel2.Size = new Size(0x23f, 0x132);
+            this.panel2.Size = new Size(575, 306);
             this.panel2.TabIndex = 0;
             this.pictureBox2.Image = Resources.installphone;
-            this.pictureBox2.Location = new Point(0x48, 0x26);
+            this.pictureBox2.Location = new Point(72, 38);
             this.pictureBox2.Name = "pictureBox2";
-            this.pictureBox2.Size = new Size(0x45, 0x5b);
+            this.pictureBox2.Size = new Size(69, 91);
             this.pictureBox2.SizeMode = PictureBoxSizeMode.AutoSize;
             this.pictureBox2.TabIndex = 5;
             this.pictureBox2.TabStop = false;
             this.label1.AutoSize = true;
             this.label1.Font = new Font("微软雅黑", 13f);
-            this.label1.ForeColor = Color.FromArgb(0x7b, 0x7b, 0x7c);
-            this.label1.Location = new Point(0xab, 0x4c);
+            this.label1.ForeColor = Color.FromArgb(123, 123, 124);
+            this.label1.Location = new Point(171, 76);
             this.label1.Name = "label1";
-            this.label1.Size = new Size(0x148, 0x18);
+            this.label1.Size = new Size(328, 24);
             this.label1.TabIndex = 4;
             this.label1.Text = "正在查找安装您手机相关驱动，请稍后...";
             this.pictureBox1.Image = Resources.progressbar;
-            this.pictureBox1.Location = new Point(0x52, 0xa1);
+            this.pictureBox1.Location = new Point(82, 161);
             this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new Size(400, 0x7c);
+            this.pictureBox1.Size = new Size(400, 124);
             this.pictureBox1.SizeMode = PictureBoxSizeMode.AutoSize;
             this.pictureBox1.TabIndex = 3;
             this.pictureBox1.TabStop = false;
@@ -180,7 +177,7 @@ namespace Com.prinenor.BririLin
             this.BackColor = Color.White;
             base.Controls.Add(this.panel1);
             base.Name = "InstallDeviceDriver";
-            base.Size = new Size(0x3e8, 0x22b);
+            base.Size = new Size(1000, 555);
             this.panel1.ResumeLayout(false);
             this.panel2.ResumeLayout(false);
             this.panel2.PerformLayout();
@@ -208,15 +205,15 @@ namespace Com.prinenor.BririLin
                     List<string> hasContentCDrom = Utilitier.GetHasContentCDrom();
                     if (hasContentCDrom.Count > 0)
                     {
-                        foreach (string str4 in hasContentCDrom)
+                        foreach (string drive in hasContentCDrom)
                         {
-                            Utilitier.EjectCDrom(str4);
+                            Utilitier.EjectCDrom(drive);
                         }
-                        // 0x7D0 = 2000 ms pause. The loop below repeats until
+                        // A 2000 ms pause. The loop below repeats until
                         // WaiteWindowsInstallDevice returns 0 and checks for cancellation between
                         // calls.
-                        Thread.Sleep(0x7d0);
-                        while (install.WaiteWindowsInstallDevice(0x3e8) != 0)
+                        Thread.Sleep(2000);
+                        while (install.WaiteWindowsInstallDevice(1000) != 0)
                         {
                             if (worker.CancellationPending)
                             {
@@ -224,7 +221,7 @@ namespace Com.prinenor.BririLin
                                 return;
                             }
                         }
-                        Thread.Sleep(0x7d0);
+                        Thread.Sleep(2000);
                         bool isOffline = false;
                         if (this.BeContionnect(args.SerialNumber, ref isOffline))
                         {
@@ -233,7 +230,7 @@ namespace Com.prinenor.BririLin
                         }
                         if (isOffline)
                         {
-                            e.Result = (object) InstallStatus.Offline;
+                            e.Result = InstallStatus.Offline;
                             return;
                         }
                     }
@@ -241,26 +238,26 @@ namespace Com.prinenor.BririLin
                     // Fail.
                     if (string.IsNullOrEmpty(args.SerialNumber))
                     {
-                        e.Result = (object) InstallStatus.Fail;
+                        e.Result = InstallStatus.Fail;
                     }
                     else
                     {
                         PhoneDeviceDriver driver = BLLUSB.Usb.GetPhoneDeviceDriver(args.DeviceDriverID);
                         if (driver == null)
                         {
-                            e.Result = (object) InstallStatus.Fail;
+                            e.Result = InstallStatus.Fail;
                         }
                         else if (string.IsNullOrEmpty(driver.SavePath) || (driver.DownLoadStatus != 1))
                         {
-                            e.Result = (object) InstallStatus.Fail;
+                            e.Result = InstallStatus.Fail;
                         }
                         else
                         {
                             // The file name is the text after the last '/' of DownURL, so
                             // "a/b/setup.exe" gives "setup.exe". With no '/', the whole URL is
                             // used. The full path becomes StartupPath\SavePath\setup.exe.
-                            string str6 = driver.DownURL.Substring(driver.DownURL.LastIndexOf('/') + 1);
-                            string setupPath = string.Format(@"{0}\{1}\{2}", Application.StartupPath, driver.SavePath, str6);
+                            string fileName = driver.DownURL.Substring(driver.DownURL.LastIndexOf('/') + 1);
+                            string setupPath = string.Format(@"{0}\{1}\{2}", Application.StartupPath, driver.SavePath, fileName);
                             List<string> drivernames = null;
                             string msg = "";
                             if (BLLPhoneDeviceUpdateHelper.SetupDevice(setupPath, args.Pid, args.Vid, ref msg, out drivernames))
@@ -274,9 +271,9 @@ namespace Com.prinenor.BririLin
                                         e.Cancel = true;
                                         return;
                                     }
-                                    Thread.Sleep(0xbb8);
+                                    Thread.Sleep(3000);
                                 }
-                                Thread.Sleep(0x7d0);
+                                Thread.Sleep(2000);
                                 // Then waits for Windows to finish the device, polling every 1500
                                 // ms. The adb check follows after another 2000 ms.
                                 while (install.WaiteWindowsInstallDevice(0) != 0)
@@ -286,27 +283,27 @@ namespace Com.prinenor.BririLin
                                         e.Cancel = true;
                                         return;
                                     }
-                                    Thread.Sleep(0x5dc);
+                                    Thread.Sleep(1500);
                                 }
-                                Thread.Sleep(0x7d0);
-                                bool flag2 = false;
-                                if (this.BeContionnect(args.SerialNumber, ref flag2))
+                                Thread.Sleep(2000);
+                                bool isOffline = false;
+                                if (this.BeContionnect(args.SerialNumber, ref isOffline))
                                 {
                                     e.Result = InstallStatus.Sucess;
                                 }
-                                else if (flag2)
+                                else if (isOffline)
                                 {
-                                    e.Result = (object) InstallStatus.Offline;
+                                    e.Result = InstallStatus.Offline;
                                 }
                                 else
                                 {
-                                    e.Result = (object) InstallStatus.Fail;
+                                    e.Result = InstallStatus.Fail;
                                 }
                             }
                             else
                             {
-                                LogManager.WriteLog(1501, default(ErrorSource), "tianyizhushou+InstallDriverPage+InstallDeviceDriver.cs", msg);
-                                e.Result = (object) InstallStatus.Fail;
+                                LogManager.WriteLog(1501, ErrorSource.COMMON, "tianyizhushou+InstallDriverPage+InstallDeviceDriver.cs", msg);
+                                e.Result = InstallStatus.Fail;
                             }
                         }
                     }
@@ -314,8 +311,8 @@ namespace Com.prinenor.BririLin
             }
             catch (Exception exception)
             {
-                LogManager.WriteLog(1501, default(ErrorSource), "tianyizhushou+InstallDriverPage+InstallDeviceDriver.cs", exception.Message);
-                e.Result = (object) InstallStatus.Fail;
+                LogManager.WriteLog(1501, ErrorSource.COMMON, "tianyizhushou+InstallDriverPage+InstallDeviceDriver.cs", exception.Message);
+                e.Result = InstallStatus.Fail;
             }
         }
 
@@ -353,8 +350,8 @@ namespace Com.prinenor.BririLin
             if (device != null)
             {
                 this.m_NowDevice = device;
-                this.m_InatallDriver = new BackWorker(device, new BackWorker.DoWorkHandler(this.InstallDriverWorkHandler), new BackWorker.ProgressChangedHandler(this.ProgressChangedHandler), new BackWorker.RunWorkerCompletedEventHandler(this.InstallCompletedEventHandler));
-                this.m_InatallDriver.Start();
+                this.m_InstallDriver = new BackWorker(device, new BackWorker.DoWorkHandler(this.InstallDriverWorkHandler), new BackWorker.ProgressChangedHandler(this.ProgressChangedHandler), new BackWorker.RunWorkerCompletedEventHandler(this.InstallCompletedEventHandler));
+                this.m_InstallDriver.Start();
             }
             else
             {
@@ -369,10 +366,10 @@ namespace Com.prinenor.BririLin
         private void uC_Goback_OnButtonClicked(object sender, EventArgs e)
         {
             SystemInfo.Status = 3;
-            if (this.m_InatallDriver != null)
+            if (this.m_InstallDriver != null)
             {
-                this.m_InatallDriver.Cancel();
-                this.m_InatallDriver = null;
+                this.m_InstallDriver.Cancel();
+                this.m_InstallDriver = null;
             }
             ((Frm_Main) base.ParentForm).GoToWelcomePage();
         }
@@ -387,13 +384,13 @@ namespace Com.prinenor.BririLin
             string[] devices = BLLAdb.GetInstance().GetDevices();
             if (devices != null)
             {
-                foreach (string str in devices)
+                foreach (string device in devices)
                 {
-                    string[] strArray2 = str.Split(new char[] { '|' });
+                    string[] fields = device.Split('|');
                     // Entries with fewer than two fields are skipped.
-                    if (((strArray2 != null) && (strArray2.Length >= 2)) && strArray2[0].Equals(serialNumber))
+                    if (fields != null && fields.Length >= 2 && fields[0].Equals(serialNumber))
                     {
-                        if (strArray2[1].Trim().ToLower().Equals("offline"))
+                        if (fields[1].Trim().ToLower().Equals("offline"))
                         {
                             isOffline = true;
                             return false;

@@ -1628,7 +1628,7 @@ namespace Com.prinenor.BririLin
                 Process.Start("AutoUpdate.exe");
                 if (InvokeRequired)
                 {
-                    EventHandler method = (param0, param1) => this.Close();
+                    EventHandler method = delegate { this.Close(); };
                     this.Invoke(method);
                 }
                 else
@@ -1680,7 +1680,7 @@ namespace Com.prinenor.BririLin
             {
                 // Only the opening parenthesis is written here. It is closed by lbInfo, which is
                 // docked to the right of the llbCheck status text.
-                EventHandler method = (param0, param1) => lbVersionInfo.Text = "版本" + version + " (";
+                EventHandler method = delegate { lbVersionInfo.Text = "版本" + version + " ("; };
                 this.Invoke(method);
             }
             else
@@ -1692,7 +1692,7 @@ namespace Com.prinenor.BririLin
         {
             if (this.InvokeRequired)
             {
-                EventHandler method = (param0, param1) => llbCheck.Text = text;
+                EventHandler method = delegate { llbCheck.Text = text; };
                 this.Invoke(method);
             }
             else
