@@ -18,12 +18,11 @@ namespace DeviceEnumeration
 
         private static readonly Regex SerialNumberRegex;
 
-        private static Dictionary<string, DeviceScanner.DeviceEntry> deviceCache;
+        private static Dictionary<string, DeviceEntry> deviceCache;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] 
         static DeviceScanner()
         {
-            deviceCache = new Dictionary<string, DeviceScanner.DeviceEntry>();
+            deviceCache = new Dictionary<string, DeviceEntry>();
             VidRegex = new Regex(Strings.StringTable.jqxdZGFDNu(304));
             PidRegex = new Regex(Strings.StringTable.jqxdZGFDNu(330));
             ManufacturerRegex = new Regex(Strings.StringTable.jqxdZGFDNu(356));
@@ -31,7 +30,6 @@ namespace DeviceEnumeration
             SerialNumberRegex = new Regex(Strings.StringTable.jqxdZGFDNu(410));
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static string ExtractVid(string instanceId)
         {
             string result = null;
@@ -47,7 +45,6 @@ namespace DeviceEnumeration
             return result;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static string ExtractPid(string instanceId)
         {
             string result = null;
@@ -63,7 +60,6 @@ namespace DeviceEnumeration
             return result;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static string ExtractManufacturer(string instanceId)
         {
             string result = null;
@@ -79,7 +75,6 @@ namespace DeviceEnumeration
             return result;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static string ExtractProduct(string instanceId)
         {
             string result = null;
@@ -95,7 +90,6 @@ namespace DeviceEnumeration
             return result;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static string ExtractSerialNumber(string instanceId)
         {
             string result = null;
@@ -111,11 +105,10 @@ namespace DeviceEnumeration
             return result;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static Dictionary<string, DeviceScanner.DeviceEntry> ScanDevices(DeviceScanner.RefreshMode mode)
+        private static Dictionary<string, DeviceEntry> ScanDevices(RefreshMode mode)
         {
             IntPtr deviceInfoSet = IntPtr.Zero;
-            Dictionary<string, DeviceScanner.DeviceEntry> devices = new Dictionary<string, DeviceScanner.DeviceEntry>();
+            Dictionary<string, DeviceEntry> devices = new Dictionary<string, DeviceEntry>();
             try
             {
                 deviceInfoSet = UsbNative.SetupDiGetClassDevs(IntPtr.Zero, Strings.StringTable.jqxdZGFDNu(436), IntPtr.Zero, 6);
@@ -132,7 +125,7 @@ namespace DeviceEnumeration
             }
             catch
             {
-                devices = new Dictionary<string, DeviceScanner.DeviceEntry>();
+                devices = new Dictionary<string, DeviceEntry>();
             }
             finally
             {
@@ -144,20 +137,17 @@ namespace DeviceEnumeration
             return devices;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void RefreshDevices()
         {
             // The result is discarded; the call only rebuilds the cache from scratch.
             ScanDevices(RefreshMode.Full);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static List<Device> GetDevices(DeviceScanner.RefreshMode mode)
+        public static List<Device> GetDevices(RefreshMode mode)
         {
             return ToDeviceList(ScanDevices(mode));
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static List<Device> GetCachedDevices()
         {
             List<Device> devices;
@@ -170,23 +160,22 @@ namespace DeviceEnumeration
             return devices;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static List<Device> ToDeviceList(Dictionary<string, DeviceScanner.DeviceEntry> list)
+        private static List<Device> ToDeviceList(Dictionary<string, DeviceEntry> list)
         {
             List<Device> devices = new List<Device>();
             if (list == null)
             {
                 return devices;
             }
-            foreach (KeyValuePair<string, DeviceScanner.DeviceEntry> pair in list)
+            foreach (KeyValuePair<string, DeviceEntry> pair in list)
             {
                 Device device = new Device();
                 // A device is unavailable if the entry or any one of its nodes reports Error or
                 // DriverError; Unknown still counts as available.
-                device.Available = (pair.Value.Status == DeviceScanner.DeviceEntry.DeviceNode.DeviceStatus.Error || pair.Value.Status == DeviceScanner.DeviceEntry.DeviceNode.DeviceStatus.DriverError) ? false : true;
-                foreach (DeviceScanner.DeviceEntry.DeviceNode node in pair.Value.Children)
+                device.Available = !(pair.Value.Status == DeviceEntry.DeviceNode.DeviceStatus.Error || pair.Value.Status == DeviceEntry.DeviceNode.DeviceStatus.DriverError);
+                foreach (DeviceEntry.DeviceNode node in pair.Value.Children)
                 {
-                    if (node.Status == DeviceScanner.DeviceEntry.DeviceNode.DeviceStatus.Error || node.Status == DeviceScanner.DeviceEntry.DeviceNode.DeviceStatus.DriverError)
+                    if (node.Status == DeviceEntry.DeviceNode.DeviceStatus.Error || node.Status == DeviceEntry.DeviceNode.DeviceStatus.DriverError)
                     {
                         device.Available = false;
                     }
@@ -229,35 +218,34 @@ namespace DeviceEnumeration
             return devices;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static Dictionary<string, DeviceScanner.DeviceEntry> MergeChildDevices(Dictionary<string, DeviceScanner.DeviceEntry> list)
+        private static Dictionary<string, DeviceEntry> MergeChildDevices(Dictionary<string, DeviceEntry> list)
         {
-            Dictionary<string, DeviceScanner.DeviceEntry> merged = new Dictionary<string, DeviceScanner.DeviceEntry>();
+            Dictionary<string, DeviceEntry> merged = new Dictionary<string, DeviceEntry>();
             while (list != null && list.Count > 0)
             {
                 string instanceId = null;
-                foreach (KeyValuePair<string, DeviceScanner.DeviceEntry> pair in list)
+                foreach (KeyValuePair<string, DeviceEntry> pair in list)
                 {
                     instanceId = pair.Key;
                     break;
                 }
-                DeviceScanner.DeviceEntry entry = list[instanceId];
+                DeviceEntry entry = list[instanceId];
                 list.Remove(instanceId);
                 List<string> childIds = GetChildDeviceIds(instanceId);
                 if (childIds != null && childIds.Count > 0)
                 {
                     // A Modem or Serial parent that has child devnodes is treated as a Composite
                     // device.
-                    if (entry.Kind == DeviceScanner.DeviceEntry.DeviceNode.InterfaceKind.Modem ||
-                        entry.Kind == DeviceScanner.DeviceEntry.DeviceNode.InterfaceKind.Serial)
+                    if (entry.Kind == DeviceEntry.DeviceNode.InterfaceKind.Modem ||
+                        entry.Kind == DeviceEntry.DeviceNode.InterfaceKind.Serial)
                     {
-                        entry.Kind = DeviceScanner.DeviceEntry.DeviceNode.InterfaceKind.Composite;
+                        entry.Kind = DeviceEntry.DeviceNode.InterfaceKind.Composite;
                     }
                     foreach (string childId in childIds)
                     {
                         if (list.ContainsKey(childId))
                         {
-                            DeviceScanner.DeviceEntry pending = list[childId];
+                            DeviceEntry pending = list[childId];
                             list.Remove(childId);
                             if (pending != null)
                             {
@@ -272,7 +260,7 @@ namespace DeviceEnumeration
                                 {
                                     if (entry.Children == null)
                                     {
-                                        entry.Children = new List<DeviceScanner.DeviceEntry.DeviceNode>();
+                                        entry.Children = new List<DeviceEntry.DeviceNode>();
                                     }
                                     entry.Children.AddRange(pending.Children);
                                 }
@@ -280,7 +268,7 @@ namespace DeviceEnumeration
                         }
                         if (merged.ContainsKey(childId))
                         {
-                            DeviceScanner.DeviceEntry done = merged[childId];
+                            DeviceEntry done = merged[childId];
                             merged.Remove(childId);
                             if (done != null)
                             {
@@ -293,7 +281,7 @@ namespace DeviceEnumeration
                                 {
                                     if (entry.Children == null)
                                     {
-                                        entry.Children = new List<DeviceScanner.DeviceEntry.DeviceNode>();
+                                        entry.Children = new List<DeviceEntry.DeviceNode>();
                                     }
                                     entry.Children.AddRange(done.Children);
                                 }
@@ -306,12 +294,11 @@ namespace DeviceEnumeration
             return merged;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static Dictionary<string, DeviceScanner.DeviceEntry> UpdateCache(Dictionary<string, DeviceScanner.DeviceEntry> list, DeviceScanner.RefreshMode mode)
+        public static Dictionary<string, DeviceEntry> UpdateCache(Dictionary<string, DeviceEntry> list, RefreshMode mode)
         {
-            Dictionary<string, DeviceScanner.DeviceEntry> result;
+            Dictionary<string, DeviceEntry> result;
             string instanceId;
-            DeviceScanner.DeviceEntry entry;
+            DeviceEntry entry;
             lock (deviceCache)
             {
                 // In Removed mode the cache is rebuilt only from devices that were cached before,
@@ -333,7 +320,7 @@ namespace DeviceEnumeration
                 while (list != null && list.Count > 0)
                 {
                     instanceId = null;
-                    foreach (KeyValuePair<string, DeviceScanner.DeviceEntry> pair in list)
+                    foreach (KeyValuePair<string, DeviceEntry> pair in list)
                     {
                         instanceId = pair.Key;
                         break;
@@ -365,15 +352,14 @@ namespace DeviceEnumeration
             return result;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static List<DeviceScanner.DeviceEntry.DeviceNode> CollectChildNodes(ref Dictionary<string, DeviceScanner.DeviceEntry> devices, ref string instanceId)
+        public static List<DeviceEntry.DeviceNode> CollectChildNodes(ref Dictionary<string, DeviceEntry> devices, ref string instanceId)
         {
-            List<DeviceScanner.DeviceEntry.DeviceNode> nodes = new List<DeviceScanner.DeviceEntry.DeviceNode>();
-            Dictionary<string, DeviceScanner.DeviceEntry> remaining = new Dictionary<string, DeviceScanner.DeviceEntry>();
+            List<DeviceEntry.DeviceNode> nodes = new List<DeviceEntry.DeviceNode>();
+            Dictionary<string, DeviceEntry> remaining = new Dictionary<string, DeviceEntry>();
             while (devices != null && devices.Count > 0)
             {
                 string key = null;
-                foreach (KeyValuePair<string, DeviceScanner.DeviceEntry> pair in devices)
+                foreach (KeyValuePair<string, DeviceEntry> pair in devices)
                 {
                     key = pair.Key;
                     break;
@@ -409,8 +395,7 @@ namespace DeviceEnumeration
             return nodes;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void EnumerateDevices(IntPtr deviceInfoSet, ref Dictionary<string, DeviceScanner.DeviceEntry> devices)
+        public static void EnumerateDevices(IntPtr deviceInfoSet, ref Dictionary<string, DeviceEntry> devices)
         {
             uint index = 0;
             UsbNative.SP_DEVINFO_DATA deviceInfo;
@@ -425,7 +410,6 @@ namespace DeviceEnumeration
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static List<string> GetChildDeviceIds(string instanceId)
         {
             if (string.IsNullOrEmpty(instanceId))
@@ -462,7 +446,6 @@ namespace DeviceEnumeration
             return childIds;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool TryGetInstanceId(IntPtr deviceInfoSet, ref UsbNative.SP_DEVINFO_DATA deviceInfo, out string instanceId)
         {
             uint size = 256;
@@ -485,7 +468,6 @@ namespace DeviceEnumeration
             return instanceId != null;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool TryGetRegistryProperty(IntPtr deviceInfoSet, ref UsbNative.SP_DEVINFO_DATA deviceInfo, uint property, out string value)
         {
             uint dataType;
@@ -506,18 +488,17 @@ namespace DeviceEnumeration
             return value != null;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void AddDevice(string instanceId, IntPtr deviceInfoSet, ref UsbNative.SP_DEVINFO_DATA deviceInfo, ref Dictionary<string, DeviceScanner.DeviceEntry> devices)
+        public static void AddDevice(string instanceId, IntPtr deviceInfoSet, ref UsbNative.SP_DEVINFO_DATA deviceInfo, ref Dictionary<string, DeviceEntry> devices)
         {
             if (string.IsNullOrEmpty(instanceId))
             {
                 return;
             }
-            DeviceScanner.DeviceEntry entry;
+            DeviceEntry entry;
             string compatibleIds = null;
             // Property 2 is SPDRP_COMPATIBLEIDS.
             bool hasCompatibleIds = TryGetRegistryProperty(deviceInfoSet, ref deviceInfo, 2u, out compatibleIds);
-            DeviceScanner.DeviceEntry.DeviceNode.DeviceStatus status = DeviceScanner.DeviceEntry.DeviceNode.DeviceStatus.Unknown;
+            DeviceEntry.DeviceNode.DeviceStatus status = DeviceEntry.DeviceNode.DeviceStatus.Unknown;
             IntPtr devNode = IntPtr.Zero;
             if (UsbNative.CM_Locate_DevNode(out devNode, instanceId, 0) == 0)
             {
@@ -535,20 +516,20 @@ namespace DeviceEnumeration
                         {
                             case 38:
                             case 39:
-                                status = DeviceScanner.DeviceEntry.DeviceNode.DeviceStatus.DriverError;
+                                status = DeviceEntry.DeviceNode.DeviceStatus.DriverError;
                                 break;
                             default:
-                                status = DeviceScanner.DeviceEntry.DeviceNode.DeviceStatus.Error;
+                                status = DeviceEntry.DeviceNode.DeviceStatus.Error;
                                 break;
                         }
                     }
                     else
                     {
-                        status = DeviceScanner.DeviceEntry.DeviceNode.DeviceStatus.Ok;
+                        status = DeviceEntry.DeviceNode.DeviceStatus.Ok;
                     }
                 }
             }
-            entry = new DeviceScanner.DeviceEntry();
+            entry = new DeviceEntry();
             // An entry already present for this id is reused, so both enumeration passes add their
             // nodes to the same entry.
             if (devices.ContainsKey(instanceId))
@@ -557,12 +538,11 @@ namespace DeviceEnumeration
             }
             if (entry.Children == null)
             {
-                entry.Children = new List<DeviceScanner.DeviceEntry.DeviceNode>();
+                entry.Children = new List<DeviceEntry.DeviceNode>();
             }
-            DeviceScanner.DeviceEntry.DeviceNode newNode = new DeviceScanner.DeviceEntry.DeviceNode();
-            newNode.InstanceId = instanceId;
-            newNode.Status = status;
-            DeviceScanner.DeviceEntry.DeviceNode node = newNode;
+            DeviceEntry.DeviceNode node = new DeviceEntry.DeviceNode();
+            node.InstanceId = instanceId;
+            node.Status = status;
             // The compatible ids are lowered once per test and matched in a fixed order; the first
             // match sets the kind. If none matches, the node keeps the default kind and is still
             // recorded.
@@ -572,34 +552,34 @@ namespace DeviceEnumeration
                 {
                     entry.IsPrimary = true;
                     entry.Status = status;
-                    node.Kind = DeviceScanner.DeviceEntry.DeviceNode.InterfaceKind.Adb;
+                    node.Kind = DeviceEntry.DeviceNode.InterfaceKind.Adb;
                 }
                 else if (compatibleIds.ToLower().Contains(Strings.StringTable.jqxdZGFDNu(516)))
                 {
-                    node.Kind = DeviceScanner.DeviceEntry.DeviceNode.InterfaceKind.Bootloader;
+                    node.Kind = DeviceEntry.DeviceNode.InterfaceKind.Bootloader;
                 }
                 else if (compatibleIds.ToLower().Contains(Strings.StringTable.jqxdZGFDNu(568)) || compatibleIds.ToLower().Contains(Strings.StringTable.jqxdZGFDNu(598)))
                 {
-                    node.Kind = DeviceScanner.DeviceEntry.DeviceNode.InterfaceKind.Composite;
+                    node.Kind = DeviceEntry.DeviceNode.InterfaceKind.Composite;
                 }
                 else if (compatibleIds.ToLower().Contains(Strings.StringTable.jqxdZGFDNu(656)) || compatibleIds.ToLower().Contains(Strings.StringTable.jqxdZGFDNu(708)))
                 {
-                    node.Kind = DeviceScanner.DeviceEntry.DeviceNode.InterfaceKind.Modem;
+                    node.Kind = DeviceEntry.DeviceNode.InterfaceKind.Modem;
                 }
                 else if (compatibleIds.ToLower().Contains(Strings.StringTable.jqxdZGFDNu(742)))
                 {
-                    node.Kind = DeviceScanner.DeviceEntry.DeviceNode.InterfaceKind.Serial;
+                    node.Kind = DeviceEntry.DeviceNode.InterfaceKind.Serial;
                 }
                 else if (compatibleIds.ToLower().Contains(Strings.StringTable.jqxdZGFDNu(794)))
                 {
-                    node.Kind = DeviceScanner.DeviceEntry.DeviceNode.InterfaceKind.Diagnostic;
+                    node.Kind = DeviceEntry.DeviceNode.InterfaceKind.Diagnostic;
                 }
             }
             else if (!hasCompatibleIds && instanceId.ToUpper().Contains(Strings.StringTable.jqxdZGFDNu(824)))
             {
                 entry.IsPrimary = true;
                 entry.Status = status;
-                node.Kind = DeviceScanner.DeviceEntry.DeviceNode.InterfaceKind.Adb;
+                node.Kind = DeviceEntry.DeviceNode.InterfaceKind.Adb;
             }
             else
             {
@@ -625,7 +605,6 @@ namespace DeviceEnumeration
 
             public bool IsPrimary;
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public DeviceEntry()
             {
                 Status = DeviceNode.DeviceStatus.Unknown;
@@ -640,7 +619,6 @@ namespace DeviceEnumeration
 
                 public string InstanceId;
 
-                [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 public DeviceNode()
                 {
                     Status = DeviceStatus.Unknown;
