@@ -68,7 +68,7 @@ namespace Com.prinenor.BririLin
             WaitForWindowsInstallDriver.Instance.OnCancelClicked += Instance_OnCancelClicked;
 
             //增加最小化按钮
-            int style = (int)Common.MessageManager.GetWindowLong(new HandleRef(this, this.Handle), -16);
+            int style = Common.MessageManager.GetWindowLong(new HandleRef(this, this.Handle), -16);
             // Reading Handle here forces the window handle to be created. The added style bits
             // give the borderless form a system menu and minimize behaviour.
             Common.MessageManager.SetWindowLong(new HandleRef(this, this.Handle), -16, style | WS_SYSMENU | WS_MINIMIZEBOX);
